@@ -31,6 +31,10 @@ namespace _evvaRen.Class
         /// <summary>
         /// 工厂
         /// </summary>
-        Factory = 1
+        Factory = 1,
+        /// <summary>
+        /// 按配额上传的用户（店铺）
+        /// </summary>
+        Authority = Shop
     }
 }

@@ -51,7 +51,7 @@ namespace _evvaRen.Class
         /// <summary>
         /// 读取产品信息
         /// </summary>
-        public static Product ReadProductInfo(System.Data.DataRow row)
+        public static Product ReadProductInfo(this System.Data.DataRow row)
         {
             Product value = new Product();
             value.ProductName = GetStringValueByColumnName(row, "产品名称");
@@ -122,7 +122,7 @@ namespace _evvaRen.Class
         /// <summary>
         /// 读取设计素材信息
         /// </summary>
-        public static DesignMaterial ReadDesignMaterialInfo(DataRow row)
+        public static DesignMaterial ReadDesignMaterialInfo(this DataRow row)
         {
             DesignMaterial value = new DesignMaterial();
             // Model uploads read all three dimensions. Other types are flat: length is 0, and
@@ -216,7 +216,7 @@ namespace _evvaRen.Class
         /// <summary>
         /// 读取素材标签信息
         /// </summary>
-        public static List<CategoryTag> ReadCategoryTagsInfo(DataRow row, string subjectId, string module)
+        public static List<CategoryTag> ReadCategoryTagsInfo(this DataRow row, string subjectId, string module)
         {
             List<CategoryTag> result = new List<CategoryTag>();
             // Up to ten tag columns are read. Missing, blank or non-positive ids are skipped, so

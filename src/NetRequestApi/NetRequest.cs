@@ -6,7 +6,6 @@ using System.Net;
 using System.IO;
 using System.Text;
 using System.Web;
-using Comm;
 
 namespace NetRequestApi
 {
