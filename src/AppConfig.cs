@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
-using System.Windows.Forms;
 
 namespace _evvaRen
 {
@@ -31,12 +30,6 @@ namespace _evvaRen
             return map;
         }
 
-        static string StartupFile(string key, string defaultValue)
-        {
-            string file = Setting(key, defaultValue);
-            return Path.IsPathRooted(file) ? file : Path.Combine(Application.StartupPath, file);
-        }
-
         public static string ServiceUrl = Setting("ServiceUrl");
 
         public static string BusinessServiceUrl = Setting("BusinessServiceUrl");
@@ -45,17 +38,19 @@ namespace _evvaRen
 
         public static string FtpPwd = Setting("FtpPwd");
 
+        public static string DESKey = Setting("DESKey");
+
         public static string SecondPath = Setting("SecondPath", "Max");
 
         public static string MaxPlug_Path = Setting("MaxPlug_Path");
 
         public static string PavePlug_Path = Setting("PavePlug_Path");
 
-        public static string A3DExePath = StartupFile("A3DExePath", "A3DSceneAIR.exe");
+        public static string A3DExePath = Setting("A3DExePath", "A3DSceneAIR.exe");
 
-        public static string UpdateFile = StartupFile("UpdateFile", "Updater.exe");
+        public static string UpdateFile = Setting("UpdateFile", "Updater.exe");
 
-        public static string LocalVersionFile = StartupFile("LocalVersionFile", "version.ini");
+        public static string LocalVersionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "version.ini");
 
         /// <summary>
         /// FTP 服务器：地址→端口

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -7,13 +6,13 @@ using System.Text;
 namespace _evvaRen
 {
     /// <summary>
-    /// DES 解密（密钥取自 appSettings 的 DESKey，向量同密钥）
+    /// DES 解密（密钥为设置 DESKey，向量同密钥）
     /// </summary>
     public static class DESEncrypt
     {
         public static string DesDecrypt(string text)
         {
-            byte[] key = Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["DESKey"]);
+            byte[] key = Encoding.ASCII.GetBytes(AppConfig.DESKey);
             byte[] data = Convert.FromBase64String(text);
             using (var des = new DESCryptoServiceProvider { Key = key, IV = key })
             using (var stream = new MemoryStream())

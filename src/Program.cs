@@ -18,7 +18,7 @@ namespace _evvaRen
         [STAThread]
         private static void Main()
         {
-            if (mutex.WaitOne(TimeSpan.Zero, true))  //WaitOne方法看如果没有正在等待的实例就进入Main方法，如果有就不能进入
+            if (mutex.WaitOne(TimeSpan.Zero, true) && LockInstance())  //WaitOne方法看如果没有正在等待的实例就进入Main方法，如果有就不能进入
                 {
                     // Subscribed before Run, so the log in the common application data folder is
                     // deleted at shutdown.
@@ -40,6 +40,26 @@ namespace _evvaRen
         /// owned and the zero-timeout WaitOne fails at once.
         /// </summary>
         static Mutex mutex = new Mutex(true, "evvaRen");//声明全局的Mutex 对象
+
+        /// <summary>
+        /// Mono does not share named mutexes between processes, so the running copy also holds a
+        /// lock on a file in the temporary folder until it ends.
+        /// </summary>
+        private static bool LockInstance()
+        {
+            try
+            {
+                instanceLock = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evvaRen.lock"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+                instanceLock.Lock(0, 1);
+                return true;
+            }
+            catch (System.IO.IOException)
+            {
+                return false;
+            }
+        }
+
+        static System.IO.FileStream instanceLock;
 
         private static void Application_ApplicationExit(object sender, EventArgs e)
         {

@@ -1,5 +1,4 @@
 using CWComm;
-using CWComm.Manager;
 using LayeredSkin.Forms;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;

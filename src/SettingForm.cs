@@ -18,7 +18,6 @@ using Comm;
 using System.Configuration;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using CadTran;
 
 namespace _evvaRen
 {
@@ -50,8 +49,6 @@ namespace _evvaRen
 
         private DuiTextBox UnitFontSize = new DuiTextBox();
 
-        private DuiTextBox TxtSource = new DuiTextBox();
-
         private DuiTextBox DashedScale = new DuiTextBox();
 
         private DuiTextBox DoorDepth = new DuiTextBox();
@@ -66,15 +63,11 @@ namespace _evvaRen
 
         private DuiLabel Updated;
 
-        private DuiLabel Setting;
-
         private DuiLabel User;
 
         private int ItemIndex;
 
         private DuiCheckBox Check;
-
-        private DuiCheckBox OnlyVisFrame;
 
         private DuiCheckBox Gas_Turbine;
 
@@ -82,59 +75,9 @@ namespace _evvaRen
 
         private DuiCheckBox MinDoorDepth;
 
-        private static int index;
-
         private string NoFontColor;
 
         private IContainer components;
-
-        private LayeredPanel TitlePanel;
-
-        private LayeredButton BtnBack;
-
-        private LayeredBaseControl MenuControl;
-
-        private LayeredButton BtnClose;
-
-        private LayeredButton BtnMini;
-
-        private NotifyIcon IconControl;
-
-        private LayeredLabel layeredLabel1;
-
-        private LayeredBaseControl layeredBaseControl2;
-
-        private LayeredBaseControl layeredBaseControl1;
-
-        private LayeredLabel layeredLabel2;
-
-        private LayeredBaseControl layeredBaseControl3;
-
-        private LayeredButton layeredButton2;
-
-        private OpenFileDialog FileDialog;
-
-        private OpenFileDialog FileDialogCad2014;
-
-        private LayeredListBox lbSet;
-
-        private LayeredListBox lbCADSet;
-
-        private LayeredBaseControl layeredBaseControl4;
-
-        private LayeredBaseControl layeredBaseControl5;
-
-        private LayeredBaseControl layeredBaseControl6;
-
-        private LayeredBaseControl layeredBaseControl7;
-
-        private LayeredListBox lbPlug;
-
-        private LayeredListBox layeredListBox1;
-
-        private LayeredListBox MenuItem;
-
-        private PictureBox pictureDownLoading;
 
         public SettingForm()
         {

@@ -3,10 +3,7 @@ using System.Threading;
 using System.Windows.Forms;
 using LayeredSkin.DirectUI;
 using LayeredSkin.Forms;
-using _evvaRen.CabinetHome;
 using LayeredSkin;
-using _evvaRen.CabinetHome.CAD;
-using _evvaRen.CabinetHome.Models;
 using System.Drawing;
 using _evvaRen.Class;
 using System.Diagnostics;
@@ -15,16 +12,10 @@ using System.Windows.Forms.VisualStyles;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
-using _evvaRen.CabinetHome.Common;
-using _evvaRen.CabinetHome.Service;
-using Cabinet;
-using _evvaRen.CabinetHome.Assist;
 using Newtonsoft.Json;
 using System.Windows.Automation.Peers;
-using _evvaRen.Windows.Class;
 using System.Security.Cryptography;
 using System.Timers;
-using _evvaRen.Windows;
 
 namespace _evvaRen
 {

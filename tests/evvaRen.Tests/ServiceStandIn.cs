@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using _evvaRen;
+using _evvaRen.Class;
+using _evvaRen.Models;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace evvaRen.Tests
+{
+    /// <summary>
+    /// Runs stubs/server/server.py on 127.0.0.1 with its own data and run folders for one test class.
+    /// </summary>
+    public sealed class ServiceStandIn : IDisposable
+    {
+        public readonly string RunFolder = UploadCheckTests.NewFolder();
+        readonly Process process;
+
+        public ServiceStandIn()
+        {
+            // Under the test host Mono loses the appSettings after the first web request, so the
+            // settings that the program reads once are read before it.
+            Assert.NotNull(Config.Web3DWebSite + AppConfig.ServiceUrl);
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs", "server", "server.py")))
+                root = Path.GetDirectoryName(root);
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "server", "data.json")));
+            data["settings"]["SVJToolVersion"] = "2.1.0";
+            File.WriteAllText(Path.Combine(RunFolder, "data.json"), data.ToString());
+            var start = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(root, "stubs", "server", "server.py") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["EVVA_STUB_DATA"] = Path.Combine(RunFolder, "data.json");
+            start.EnvironmentVariables["EVVA_STUB_RUN"] = RunFolder;
+            process = Process.Start(start);
+            Assert.Equal("ready", process.StandardOutput.ReadLine());
+        }
+
+        /// <summary>Logs in as the program's login window does and returns the service's reply.</summary>
+        public static ServiceResult Login(string userName, string password)
+        {
+            ServiceData sd = new ServiceData { command = "Security/Login" };
+            sd.Params.Add("userName", userName);
+            sd.Params.Add("password", password);
+            ServiceResult result = ServiceHelper.DoService(AppConfig.ServiceUrl, sd);
+            if (result.Status == 200)
+            {
+                GlobalVariable.GlobalTicket = JsonConvert.DeserializeObject<ApiTicket>(result.JSON);
+                UserAuth.UserName = GlobalVariable.GlobalTicket.UserName;
+                UserAuth.AuthCode = GlobalVariable.GlobalTicket.AuthCode;
+                UserAuth.UserId = GlobalVariable.GlobalTicket.UserId;
+                GlobalVariable.SetIsFactory();
+            }
+            return result;
+        }
+
+        public JObject State()
+        {
+            return JObject.Parse(File.ReadAllText(Path.Combine(RunFolder, "state.json")));
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+}

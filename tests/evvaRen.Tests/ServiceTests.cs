@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using _evvaRen;
+using _evvaRen.Class;
+using _evvaRen.Models;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace evvaRen.Tests
+{
+    /// <summary>
+    /// The client's own request, FTP and record helpers against the service stand-in.
+    /// </summary>
+    [Collection("service")]
+    public class ServiceTests : IClassFixture<ServiceStandIn>
+    {
+        readonly ServiceStandIn server;
+
+        public ServiceTests(ServiceStandIn server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void LoginTicketCarriesTheUserTypeAndAWrongPasswordIsRefused()
+        {
+            ServiceResult refused = ServiceStandIn.Login("shop1", "wrong");
+            Assert.Equal(500, refused.Status);
+            Assert.False(string.IsNullOrEmpty(refused.ErrorMessage));
+
+            Assert.Equal(200, ServiceStandIn.Login("factory1", "factory123").Status);
+            Assert.Equal(UserTypeEnum.Factory, GlobalVariable.UserType);
+            Assert.Equal("U0002", UserAuth.UserId);
+            Assert.Equal(200, ServiceStandIn.Login("shop1", "shop123").Status);
+            Assert.Equal(UserTypeEnum.Authority, GlobalVariable.UserType);
+        }
+
+        [Fact]
+        public void VersionCheckMarksTheNewerVersionOfTheService()
+        {
+            UpdateHelper.CheckVersion();
+
+            Assert.Equal("2.0.0", AppConfig.CurrentVersion);
+            Assert.Equal("2.1.0", AppConfig.NewVersion);
+        }
+
+        [Fact]
+        public void LookupListsLoadForTheUploadWindow()
+        {
+            ServiceStandIn.Login("shop1", "shop123");
+            ServiceBLLHelper.GetColors();
+            ServiceBLLHelper.GetStyles();
+            ServiceBLLHelper.GetBrands();
+            ServiceBLLHelper.GetMaterialProperty();
+
+            Assert.Contains(GlobalVariable.Colors, c => c.CategoryName == "白色");
+            Assert.Contains(GlobalVariable.Styles, c => c.CategoryName == "北欧");
+            Assert.NotEmpty(GlobalVariable.Brands);
+            Assert.Contains(GlobalVariable.DesignMaterialPropertys, d => d.ItemName == "石材");
+        }
+
+        [Fact]
+        public void QuotaIsReadAndLoweredThroughTheProxy()
+        {
+            ServiceStandIn.Login("factory1", "factory123");
+            ServiceData read = new ServiceData { command = "api/services/bcs/assetscost/getAssetsCost" };
+            read.Params.Add("DeptId", GlobalVariable.GlobalTicket.DeptId);
+            decimal before = ServiceHelper.BusinessService<Assets>(AppConfig.BusinessServiceUrl, read).result.ModelSurplus;
+
+            ServiceData reduce = new ServiceData { command = "api/services/bcs/assetsCost/reduceAssetsCost" };
+            reduce.Params.Add("AssetsType", "Model");
+            reduce.Params.Add("DeptId", GlobalVariable.GlobalTicket.DeptId);
+            reduce.Params.Add("Value", 2);
+            ServiceHelper.BusinessService<Tuple<bool, string>>(AppConfig.BusinessServiceUrl, reduce);
+
+            Assert.Equal(before - 2, ServiceHelper.BusinessService<Assets>(AppConfig.BusinessServiceUrl, read).result.ModelSurplus);
+        }
+
+        [Fact]
+        public void ModelFolderUploadFinishesInTheQueueAndLeavesTheUsersFolder()
+        {
+            ServiceStandIn.Login("shop1", "shop123");
+            string root = UploadCheckTests.NewFolder();
+            UploadCheckTests.WriteModel(root, "chair");
+            GlobalVariable.UploadType.Type = UploadTypeEnum.Model;
+            DirectoryInfo work = DirectoryAction.ResetModelDirectoryStruct(root);
+            string zipPath = work.Parent.FullName + @"\" + work.Name + ".zip";
+            Assert.True(new ZipHelper().CompressionZip(work.FullName, zipPath));
+            string serverPath = "ALL/" + UserAuth.UserName;
+            string serverName = work.Name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "@" + UserAuth.UserName + ".zip";
+            UploadFileQueue queue = new UploadFileQueue { AUTHCODE = UserAuth.AuthCode, AUTHOR = UserAuth.UserName, CREATEDATE = DateTime.Now, FILENAME = work.Name, FILEPATH = serverPath + "/" + serverName, FILESIZE = new FileInfo(zipPath).Length, QUETYPE = 3 };
+            ServiceData sd = new ServiceData { command = "UploadFileQueue/CreateUploadFileQueueNew", FilePath = queue.FILEPATH };
+            sd.Params.Add("authCode", UserAuth.AuthCode);
+            sd.Params.Add("jsonUploadFileQueue", JsonConvert.SerializeObject(queue));
+            var registered = new ManualResetEventSlim();
+            FtpSocket ftp = new FtpSocket(AppConfig.FtpUser, AppConfig.FtpPwd, serverPath, serverName, zipPath, msg => { });
+            ftp.SetSuccessFunction(data => { Assert.Equal(200, ServiceHelper.DoService(AppConfig.ServiceUrl, data).Status); registered.Set(); }, sd);
+            ftp.Start(AppConfig.FTPServers);
+            Assert.True(registered.Wait(20000));
+
+            ServiceData poll = new ServiceData { command = "UploadFileQueResult/GetUploadFileQueResultAllList" };
+            poll.Params.Add("authCode", UserAuth.AuthCode);
+            poll.Params.Add("where", " and FILEPATH='" + queue.FILEPATH.Replace("'", "''") + "'");
+            poll.Params.Add("orderBy", "QUEID4 DESC");
+            JsonList<UploadFileQueResult> results = null;
+            for (int i = 0; i < 50 && (results == null || results.TotalResults == 0); i++, Thread.Sleep(200))
+                results = JsonConvert.DeserializeObject<JsonList<UploadFileQueResult>>(ServiceHelper.DoService(AppConfig.ServiceUrl, poll).JSON);
+            Assert.Contains("chair.3vj", results.ReturnList[0].QUERESULT);
+            Thread.Sleep(500);
+            Assert.False(Directory.Exists(work.Parent.FullName));
+            Assert.True(File.Exists(Path.Combine(root, "SVJ", "chair", "chair.3vj")));
+        }
+
+        [Fact]
+        public void ProductAndMaterialRecordsAreCreatedFromASheetRow()
+        {
+            ServiceStandIn.Login("factory1", "factory123");
+            GlobalVariable.UploadType.Type = UploadTypeEnum.MAX;
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "文件名", "素材名称", "产品名称", "标志", "长", "宽", "高" })
+                table.Columns.Add(column);
+            var row = table.Rows.Add("sofa.zip", "沙发", "沙发", "普通", "2000", "900", "800");
+
+            Product product = row.ReadProductInfo();
+            product.DeptId = GlobalVariable.GlobalTicket.DeptId;
+            product.ProductId = ServiceBLLHelper.CreateProduct(product);
+            DesignMaterial material = row.ReadDesignMaterialInfo();
+            material.ProductId = product.ProductId;
+            material.MaterialId = ServiceBLLHelper.CreateDesignMaterial(material);
+            foreach (CategoryTag tag in row.ReadCategoryTagsInfo(material.MaterialId, "DesignMaterial"))
+                ServiceBLLHelper.CreateMaterialTag(tag);
+
+            Assert.False(string.IsNullOrEmpty(material.MaterialId));
+            Assert.Contains(product.ProductId, server.State().ToString());
+            Assert.Contains(material.MaterialId, server.State().ToString());
+            Assert.Equal("Furniture", material.MaterialType);
+        }
+    }
+}
