@@ -18,6 +18,7 @@ namespace _evvaRen
         {
             if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != '\r')
             {
+                e.Handled = true;
                 // With an empty box there is nothing to clear, so a bad key is ignored without
                 // showing the error window.
                 if (((DuiTextBox)sender).Controls.Count == 0)
