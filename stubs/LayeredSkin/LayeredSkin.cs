@@ -80,6 +80,12 @@ namespace LayeredSkin.Forms
 
         public bool DrawIcon { get; set; }
 
+        /// <summary>
+        /// A layered window keeps its designed pixel size: the designer's font scaling is kept here
+        /// and not applied (Mono would rescale every window, as the designed font is missing).
+        /// </summary>
+        public new AutoScaleMode AutoScaleMode { get; set; }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             e.Graphics.Clear(BackColor.A < 255 ? Color.White : BackColor);
