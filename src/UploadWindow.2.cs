@@ -824,7 +824,8 @@ namespace _evvaRen
         private void SetMainFormRemindListBox()
         {
             // Labels still in this list are handed back to the main form so that unfinished tasks
-            // are kept.
+            // are kept. The main form's list is a copy of this one, so it is emptied first.
+            MainForm.RemindListBox.Items.Clear();
             foreach (DuiLabel info in ListBox1.Items)
             {
                 MainForm.RemindListBox.Items.Add(info);

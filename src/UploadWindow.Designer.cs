@@ -456,6 +456,12 @@ namespace _evvaRen
 
         public void ShowMsgWindow(MsgType type,string msg)
         {
+            // Called from the upload task too: the window must live on the UI thread to be drawn.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => ShowMsgWindow(type, msg)));
+                return;
+            }
             MsgForm = new MsgWindow(type, msg);
             MsgForm.Show();
             ShowMsg(msg);
