@@ -334,7 +334,7 @@ namespace _evvaRen
                     //获取完整文件路径
                     path = FileDialogCad2014.FileName;
                     //截取路径 不要文件名
-                    int lastIndex = path.LastIndexOf("\\");
+                    int lastIndex = path.LastIndexOf(Path.DirectorySeparatorChar);
                     if (lastIndex > 0) path = path.Substring(0, lastIndex);
                     else
                         path = string.Empty;

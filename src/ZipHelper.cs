@@ -244,10 +244,10 @@ namespace _evvaRen
 
         private static bool IsInsideFolder(string folder, string entryName)
         {
-            var baseFull = Path.GetFullPath(folder).TrimEnd('\\', '/') + "\\";
+            var baseFull = Path.GetFullPath(folder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             var target = Path.GetFullPath(folder + "\\" + entryName);
             return target.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase)
-                || string.Equals(target.TrimEnd('\\', '/') + "\\", baseFull, StringComparison.OrdinalIgnoreCase);
+                || string.Equals(target.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, baseFull, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

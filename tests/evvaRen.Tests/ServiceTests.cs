@@ -137,5 +137,16 @@ namespace evvaRen.Tests
             Assert.Contains(material.MaterialId, server.State().ToString());
             Assert.Equal("Furniture", material.MaterialType);
         }
+
+        [Fact]
+        public void PlugInZipFromTheServiceUnpacksIntoTheInstallFolder()
+        {
+            string folder = UploadCheckTests.NewFolder();
+            string zip = Path.Combine(folder, "scripts.zip");
+            new System.Net.WebClient().DownloadFile(AppConfig.MaxPlug_Path, zip);
+
+            Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
+            Assert.True(File.Exists(Path.Combine(folder, "scripts", "evvaRen", "readme.txt")));
+        }
     }
 }
