@@ -347,11 +347,10 @@ namespace _evvaRen
             // The script netloads the plugin when CAD starts. StartCAD passes it with /b.
             scrs.Add("netload \"" + genfunc.path + "cadout" + dllversion + ".dll\" ");
             genfunc.WriteTextFile(scrs, genfunc.path + "syrenor.scr");
-            // Queued on the current dispatcher, so the click handler returns before the process
+            // Queued on the window's message loop, so the click handler returns before the process
             // launches.
-            Dispatcher cher = Dispatcher.CurrentDispatcher;
             cadHandler = new CADHandler(StartCAD);
-            cher.BeginInvoke(cadHandler, null);
+            this.BeginInvoke(cadHandler);
         }
 
         private bool ChoosedCADPath()
@@ -625,7 +624,17 @@ namespace _evvaRen
                     this.m_bRun = false;
                     return;
                 }
-                XElement xe = XElement.Parse(m_sContent);
+                XElement xe;
+                try
+                {
+                    xe = XElement.Parse(m_sContent);
+                }
+                catch (Exception ex)
+                {
+                    this.m_bRun = false;
+                    ShowMsg("遇到错误，无法继续处理！具体原因为：" + ex.Message);
+                    return;
+                }
                 string dwgs = "";
                 string dwgt = "";
                 if (xe.Name.LocalName == "CabinetLayout")

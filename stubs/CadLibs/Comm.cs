@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
@@ -67,11 +68,15 @@ namespace Comm
             File.WriteAllLines(file, lines);
         }
 
-        /// <summary>Adds the files under dir (and its subfolders) that match pattern; a missing dir adds none.</summary>
+        /// <summary>Adds the files under dir (and its subfolders) that match pattern, ignoring case as Windows does; a missing dir adds none.</summary>
         public static void GetFilesToList(string dir, List<string> result, string pattern)
         {
-            if (Directory.Exists(dir))
-                result.AddRange(Directory.GetFiles(dir, pattern, SearchOption.AllDirectories));
+            if (!Directory.Exists(dir))
+                return;
+            string re = "^" + Regex.Escape(pattern).Replace(@"\*", ".*").Replace(@"\?", ".") + "$";
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                if (Regex.IsMatch(Path.GetFileName(f), re, RegexOptions.IgnoreCase))
+                    result.Add(f);
         }
 
         public static string GetPureFileName(string file)
