@@ -28,22 +28,34 @@ namespace _evvaRen
                 new MsgWindow(MsgType.warning, "用户名和密码不能为空！").Show();
                 return;
             }
-            ServiceData sd = new ServiceData();
-            sd.command = "Security/Login";
-            sd.Params.Add("userName", TxtUserName.Text.Trim());
-            sd.Params.Add("password", TxtPassword.Text);
-            ServiceResult result = ServiceHelper.DoService(AppConfig.ServiceUrl, sd);
+            ServiceResult result = Login(TxtUserName.Text.Trim(), TxtPassword.Text);
             if (result.Status != 200)
             {
                 new MsgWindow(MsgType.error, string.IsNullOrEmpty(result.ErrorMessage) ? "无法连接服务器，请稍后再试！" : result.ErrorMessage).Show();
                 return;
             }
-            GlobalVariable.GlobalTicket = JsonConvert.DeserializeObject<ApiTicket>(result.JSON);
-            UserAuth.UserName = GlobalVariable.GlobalTicket.UserName;
-            UserAuth.AuthCode = GlobalVariable.GlobalTicket.AuthCode;
-            UserAuth.UserId = GlobalVariable.GlobalTicket.UserId;
-            GlobalVariable.SetIsFactory();
             OpenMainForm();
+        }
+
+        /// <summary>
+        /// 在线登录：成功时填写 UserAuth 与全局票据并设置用户类型，返回服务的应答。
+        /// </summary>
+        public static ServiceResult Login(string userName, string password)
+        {
+            ServiceData sd = new ServiceData();
+            sd.command = "Security/Login";
+            sd.Params.Add("userName", userName);
+            sd.Params.Add("password", password);
+            ServiceResult result = ServiceHelper.DoService(AppConfig.ServiceUrl, sd);
+            if (result.Status == 200)
+            {
+                GlobalVariable.GlobalTicket = JsonConvert.DeserializeObject<ApiTicket>(result.JSON);
+                UserAuth.UserName = GlobalVariable.GlobalTicket.UserName;
+                UserAuth.AuthCode = GlobalVariable.GlobalTicket.AuthCode;
+                UserAuth.UserId = GlobalVariable.GlobalTicket.UserId;
+                GlobalVariable.SetIsFactory();
+            }
+            return result;
         }
 
         private void BtnOffline_Click(object sender, EventArgs e)
@@ -73,7 +85,7 @@ namespace _evvaRen
             {
             }
             Hide();
-            new MainForm() { Location = this.Location }.Show();
+            new MainForm().Show();
         }
         #endregion
 

@@ -2,9 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using _evvaRen;
-using _evvaRen.Class;
-using _evvaRen.Models;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -38,24 +35,6 @@ namespace evvaRen.Tests
             start.EnvironmentVariables["EVVA_STUB_RUN"] = RunFolder;
             process = Process.Start(start);
             Assert.Equal("ready", process.StandardOutput.ReadLine());
-        }
-
-        /// <summary>Logs in as the program's login window does and returns the service's reply.</summary>
-        public static ServiceResult Login(string userName, string password)
-        {
-            ServiceData sd = new ServiceData { command = "Security/Login" };
-            sd.Params.Add("userName", userName);
-            sd.Params.Add("password", password);
-            ServiceResult result = ServiceHelper.DoService(AppConfig.ServiceUrl, sd);
-            if (result.Status == 200)
-            {
-                GlobalVariable.GlobalTicket = JsonConvert.DeserializeObject<ApiTicket>(result.JSON);
-                UserAuth.UserName = GlobalVariable.GlobalTicket.UserName;
-                UserAuth.AuthCode = GlobalVariable.GlobalTicket.AuthCode;
-                UserAuth.UserId = GlobalVariable.GlobalTicket.UserId;
-                GlobalVariable.SetIsFactory();
-            }
-            return result;
         }
 
         public JObject State()

@@ -26,14 +26,14 @@ namespace evvaRen.Tests
         [Fact]
         public void LoginTicketCarriesTheUserTypeAndAWrongPasswordIsRefused()
         {
-            ServiceResult refused = ServiceStandIn.Login("shop1", "wrong");
+            ServiceResult refused = LoginForm.Login("shop1", "wrong");
             Assert.Equal(500, refused.Status);
             Assert.False(string.IsNullOrEmpty(refused.ErrorMessage));
 
-            Assert.Equal(200, ServiceStandIn.Login("factory1", "factory123").Status);
+            Assert.Equal(200, LoginForm.Login("factory1", "factory123").Status);
             Assert.Equal(UserTypeEnum.Factory, GlobalVariable.UserType);
             Assert.Equal("U0002", UserAuth.UserId);
-            Assert.Equal(200, ServiceStandIn.Login("shop1", "shop123").Status);
+            Assert.Equal(200, LoginForm.Login("shop1", "shop123").Status);
             Assert.Equal(UserTypeEnum.Authority, GlobalVariable.UserType);
         }
 
@@ -49,7 +49,7 @@ namespace evvaRen.Tests
         [Fact]
         public void LookupListsLoadForTheUploadWindow()
         {
-            ServiceStandIn.Login("shop1", "shop123");
+            LoginForm.Login("shop1", "shop123");
             ServiceBLLHelper.GetColors();
             ServiceBLLHelper.GetStyles();
             ServiceBLLHelper.GetBrands();
@@ -64,7 +64,7 @@ namespace evvaRen.Tests
         [Fact]
         public void QuotaIsReadAndLoweredThroughTheProxy()
         {
-            ServiceStandIn.Login("factory1", "factory123");
+            LoginForm.Login("factory1", "factory123");
             ServiceData read = new ServiceData { command = "api/services/bcs/assetscost/getAssetsCost" };
             read.Params.Add("DeptId", GlobalVariable.GlobalTicket.DeptId);
             decimal before = ServiceHelper.BusinessService<Assets>(AppConfig.BusinessServiceUrl, read).result.ModelSurplus;
@@ -81,7 +81,7 @@ namespace evvaRen.Tests
         [Fact]
         public void ModelFolderUploadFinishesInTheQueueAndLeavesTheUsersFolder()
         {
-            ServiceStandIn.Login("shop1", "shop123");
+            LoginForm.Login("shop1", "shop123");
             string root = UploadCheckTests.NewFolder();
             UploadCheckTests.WriteModel(root, "chair");
             GlobalVariable.UploadType.Type = UploadTypeEnum.Model;
@@ -116,7 +116,7 @@ namespace evvaRen.Tests
         [Fact]
         public void ProductAndMaterialRecordsAreCreatedFromASheetRow()
         {
-            ServiceStandIn.Login("factory1", "factory123");
+            LoginForm.Login("factory1", "factory123");
             GlobalVariable.UploadType.Type = UploadTypeEnum.MAX;
             var table = new System.Data.DataTable();
             foreach (string column in new[] { "文件名", "素材名称", "产品名称", "标志", "长", "宽", "高" })
