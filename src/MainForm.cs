@@ -190,7 +190,7 @@ namespace _evvaRen
             {
                 IconControl.Visible = true;
                 WindowState = FormWindowState.Minimized;
-                Visible = false; ShowInTaskbar = false;
+                ShowInTaskbar = false; Visible = false;
             }
         }
         private void BtnClose_Click(object sender, EventArgs e)
