@@ -45,6 +45,8 @@ namespace _evvaRen
             System.Drawing.StringFormat stringFormat5 = new System.Drawing.StringFormat();
             LayeredSkin.DirectUI.DuiPictureBox NewPng = new LayeredSkin.DirectUI.DuiPictureBox();
             IconControl = new System.Windows.Forms.NotifyIcon(this.components);
+            // Mono's NotifyIcon does not add itself to the container; once in it, the icon leaves the tray when the window is disposed.
+            this.components.Add(IconControl);
             TitlePanel = new LayeredSkin.Controls.LayeredPanel();
             MenuControl = new LayeredSkin.Controls.LayeredBaseControl();
             LogoPanel = new LayeredSkin.Controls.LayeredPanel();

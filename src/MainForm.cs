@@ -202,6 +202,9 @@ namespace _evvaRen
                 System.IO.FileStream stream = new System.IO.FileStream(Application.StartupPath + @"\Setting.bin", System.IO.FileMode.OpenOrCreate);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bin.Serialize(stream, AppConfig.Set); stream.Close();
+                // Mono's Application.Exit does not dispose the windows, so the tray icon is taken
+                // away here rather than by its finalizer, which can keep the shutdown from ending.
+                IconControl.Visible = false;
                 Application.Exit();
             }
             catch { System.Environment.Exit(0); }

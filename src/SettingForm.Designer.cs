@@ -22,6 +22,8 @@ namespace _evvaRen {
             this.BtnClose = new LayeredSkin.Controls.LayeredButton();
             this.BtnMini = new LayeredSkin.Controls.LayeredButton();
             this.IconControl = new System.Windows.Forms.NotifyIcon(this.components);
+            // Mono's NotifyIcon does not add itself to the container; once in it, the icon leaves the tray when the window is disposed.
+            this.components.Add(this.IconControl);
             this.layeredLabel1 = new LayeredSkin.Controls.LayeredLabel();
             this.layeredBaseControl2 = new LayeredSkin.Controls.LayeredBaseControl();
             this.AutoUpate = new LayeredSkin.DirectUI.DuiCheckBox();

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -29,6 +30,11 @@ namespace _evvaRen
             Process aProcess = new Process();
             aProcess.StartInfo.FileName = AppConfig.UpdateFile;
             aProcess.Start();
+
+            // Disposing the open windows takes their tray icons away here, on the UI thread; an icon
+            // left to its finalizer at exit can keep Mono's shutdown from ending.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
 
             //操作系统 程序退出时，终止与关闭事件
             Environment.Exit(-2);

@@ -70,6 +70,8 @@ namespace _evvaRen
             this.BtnClose = new LayeredSkin.Controls.LayeredButton();
             this.BtnMini = new LayeredSkin.Controls.LayeredButton();
             this.IconControl = new System.Windows.Forms.NotifyIcon(this.components);
+            // Mono's NotifyIcon does not add itself to the container; once in it, the icon leaves the tray when the window is disposed.
+            this.components.Add(this.IconControl);
             this.MenuItem = new LayeredSkin.Controls.LayeredListBox();
             this.layeredTabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
