@@ -66,7 +66,7 @@ namespace _evvaRen
         }
 
         /// <summary>
-        /// 读取 Setting.bin、检测新版本后打开主界面；登录窗体是消息循环的主窗体，只隐藏不关闭。
+        /// 读取 Setting.bin、检测新版本（设置了自动更新时即更新）后打开主界面；登录窗体是消息循环的主窗体，只隐藏不关闭。
         /// </summary>
         private void OpenMainForm()
         {
@@ -80,6 +80,9 @@ namespace _evvaRen
                     }
                 }
                 UpdateHelper.CheckVersion();
+                // 始终保持自动更新：有新版本时直接更新
+                if (AppConfig.Set.AutoCheckVision && !string.IsNullOrEmpty(AppConfig.NewVersion))
+                    UpdateHelper.UpdateTool();
             }
             catch (Exception)
             {
