@@ -8,4 +8,6 @@ dotnet build stubs/CadProgram/CadProgram.csproj -nologo -v q
 /usr/bin/python3 stubs/server/server.py &
 trap "kill $!" EXIT
 sleep 1
-PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all mono src/bin/Debug/net48/evvaRen.exe
+# Started from its own folder, as Windows starts a program: the sheet templates are opened from there.
+cd src/bin/Debug/net48
+PATH="$OLDPWD/stubs/bin:$PATH" MONO_IOMAP=all mono evvaRen.exe

@@ -20,9 +20,7 @@ namespace evvaRen.Tests
             // Under the test host Mono loses the appSettings after the first web request, so the
             // settings that the program reads once are read before it.
             Assert.NotNull(Config.Web3DWebSite + AppConfig.ServiceUrl);
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs", "server", "server.py")))
-                root = Path.GetDirectoryName(root);
+            string root = Root;
             JObject data = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "server", "data.json")));
             data["settings"]["SVJToolVersion"] = "2.1.0";
             File.WriteAllText(Path.Combine(RunFolder, "data.json"), data.ToString());
@@ -35,6 +33,18 @@ namespace evvaRen.Tests
             start.EnvironmentVariables["EVVA_STUB_RUN"] = RunFolder;
             process = Process.Start(start);
             Assert.Equal("ready", process.StandardOutput.ReadLine());
+        }
+
+        /// <summary>The repository's root folder, found upwards from the test's folder.</summary>
+        public static string Root
+        {
+            get
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "stubs", "server", "server.py")))
+                    root = Path.GetDirectoryName(root);
+                return root;
+            }
         }
 
         public JObject State()

@@ -1,0 +1,142 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using _evvaRen;
+using LayeredSkin.DirectUI;
+using Newtonsoft.Json.Linq;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+// The tests share the program's static state (the logged-in user, its type), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace evvaRen.Tests
+{
+    /// <summary>
+    /// The jobs of the upload, CAD and settings windows, run through the windows themselves; they
+    /// need a display (the test command runs under xvfb-run).
+    /// </summary>
+    [Collection("service")]
+    public class WindowTests : IClassFixture<ServiceStandIn>
+    {
+        readonly ServiceStandIn server;
+
+        public WindowTests(ServiceStandIn server)
+        {
+            this.server = server;
+        }
+
+        static T Field<T>(Form window, string name)
+        {
+            return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+        }
+
+        static void Click(Form window, string handler)
+        {
+            window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { window, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the window's message loop until the condition holds or the time is up.</summary>
+        static void PumpUntil(Func<bool> condition, int seconds)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition() && clock.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void SheetForModelFoldersHasOneRowPerFolderWithItsSizes()
+        {
+            LoginForm.Login("factory1", "factory123");
+            string source = UploadCheckTests.NewFolder();
+            foreach (string model in new[] { "chair/1200X600X750.size", "desk/800X400X700.size" })
+            {
+                Directory.CreateDirectory(Path.Combine(source, Path.GetDirectoryName(model)));
+                File.WriteAllText(Path.Combine(source, model), "");
+            }
+            // The program runs from its own folder, where the templates ship.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            using (var window = new UploadWindow())
+            {
+                window.Show();
+                Field<DuiTextBox>(window, "TxtSource").Text = source;
+                Field<DuiComboBox>(window, "ComboModel").SelectedIndex = 0;
+                Assert.Equal("成品模型", Field<DuiLabel>(window, "LblModel").Text);
+                Click(window, "BtnExcel_Click");
+            }
+
+            ISheet sheet;
+            using (var stream = File.OpenRead(Path.Combine(source, "成品模型.xls")))
+                sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+            var rows = Enumerable.Range(2, 2).Select(r => sheet.GetRow(r))
+                .Select(row => string.Join(" ", new[] { 1, 17, 18, 19, 20 }.Select(c => row.GetCell(c).StringCellValue)));
+            Assert.Equal(new[] { "chair 1200X600X750 1200 600 750", "desk 800X400X700 800 400 700" }, rows.OrderBy(r => r));
+            Assert.True(sheet.GetRow(4) == null || sheet.GetRow(4).GetCell(1).StringCellValue == "");
+        }
+
+        [Fact]
+        public void QueuedCadJobIsTakenAndDrawnByTheCadProgram()
+        {
+            LoginForm.Login("shop1", "shop123");
+            string cadFolder = Path.Combine(ServiceStandIn.Root, "stubs", "CadProgram", "bin", "Debug", "net48");
+            AppConfig.Set.CADEXEPath = Path.Combine(cadFolder, "CadStandIn.exe");
+            string drawings = Path.Combine(cadFolder, "drawings");
+            Directory.CreateDirectory(drawings);
+            string[] before = Directory.GetFiles(drawings);
+            var job = new JObject { ["UID"] = UserAuth.UserId, ["Xml"] = "<CabinetLayout type=\"wardrobe\"><Board name=\"side\" width=\"600\" /></CabinetLayout>" };
+            string queueId = (string)JObject.Parse(new WebClient().UploadString(AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue"), job.ToString()))["QueueId"];
+
+            using (var window = new CadForm())
+            {
+                window.Show();
+                Click(window, "Start_Click");
+                PumpUntil(() => Directory.GetFiles(drawings).Length > before.Length, 40);
+                Click(window, "Close_Click");
+                PumpUntil(() => false, 1);
+            }
+
+            string drawing = File.ReadAllText(Directory.GetFiles(drawings).Except(before).Single());
+            Assert.Contains("ParseW2V2 CabinetLayout DwgSize=7298,5139|988,4901", drawing);
+            Assert.Contains("Board name=side width=600", drawing);
+            Assert.Equal(3, (int)server.State()["cadqueue"].Single(q => (string)q["QueueId"] == queueId)["Status"]);
+        }
+
+        [Fact]
+        public void DrawingParametersAreWrittenToPathConfigAndReadBack()
+        {
+            string config = Path.Combine(Comm.genfunc.path, "path.config");
+            string shipped = File.ReadAllText(config);
+            try
+            {
+                using (var window = new SettingForm())
+                {
+                    window.Show();
+                    Field<DuiTextBox>(window, "NoFontSize").Text = "45";
+                    Field<DuiComboBox>(window, "RemarkPos").SelectedIndex = 1;
+                    Field<DuiCheckBox>(window, "Gas_Turbine").Checked = true;
+                    window.Close();
+                }
+                using (var window = new SettingForm())
+                {
+                    window.Show();
+                    Assert.Equal("45", Field<DuiTextBox>(window, "NoFontSize").Text);
+                    Assert.Equal(1, Field<DuiComboBox>(window, "RemarkPos").SelectedIndex);
+                    Assert.True(Field<DuiCheckBox>(window, "Gas_Turbine").Checked);
+                    Assert.Equal("ANSI37", Field<DuiTextBox>(window, "WallStyle").Text);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(config, shipped);
+            }
+        }
+    }
+}
