@@ -10,14 +10,14 @@ namespace _evvaRen
     {
         #region Private Field
         private static Dictionary<string, string> _containExtensionNmae;
-        public static IntPtr HFILE_ERROR = new IntPtr(-1);
+        public const int HFILE_ERROR = -1;
         public const int OF_READWRITE = 2;
         public const int OF_SHARE_DENY_NONE = 0x40; //共享
         #endregion
 
         #region  调用系统的文件读写(即打开和关闭)
         [DllImport("kernel32.dll")]
-        public static extern IntPtr _lopen(string lpPathName, int iReadWrite);
+        public static extern int _lopen(string lpPathName, int iReadWrite);
         [DllImport("kernel32.dll")]
         public static extern bool CloseHandle(IntPtr hObject);
         #endregion
@@ -122,7 +122,7 @@ namespace _evvaRen
             }
             // _lopen asks for read/write access while letting others share, so it fails when
             // another process holds the file in a conflicting mode or access is denied.
-            IntPtr vHandle = _lopen(fileFullPath, OF_READWRITE | OF_SHARE_DENY_NONE);
+            int vHandle = _lopen(fileFullPath, OF_READWRITE | OF_SHARE_DENY_NONE);
 
             if (vHandle == HFILE_ERROR)
             {
@@ -131,7 +131,7 @@ namespace _evvaRen
             else
             {
                 // The handle is closed at once so the check itself does not keep the file open.
-                CloseHandle(vHandle);
+                CloseHandle(new IntPtr(vHandle));
                 return false;
             }
         }

@@ -90,8 +90,9 @@ namespace _evvaRen
         }
 
         /// <summary>
-        /// Each server is probed by sending this request and waiting for its response; the first
-        /// server that answers is kept and stored as the default server.
+        /// Each server is probed with a separate PWD request at its root; the first server that
+        /// answers is kept and stored as the default server, and this request to it is returned
+        /// unsent.
         /// </summary>
         private FtpWebRequest CreateRequest(Dictionary<string, int> Severs, string method, string filename = null)
         {
@@ -120,10 +121,16 @@ namespace _evvaRen
                     reqFTP.UsePassive = usePassive;
                     reqFTP.EnableSsl = enableSsl;
                     reqFTP.Method = method;
-                    // Bounds each probe to 3 seconds, so an unreachable server costs about that
-                    // much before the next is tried.
+                    // Bounds each probe (and the request returned) to 3 seconds, so an unreachable
+                    // server costs about that much before the next is tried.
                     reqFTP.Timeout = 3000;
-                    FtpWebResponse r = (FtpWebResponse)reqFTP.GetResponse();
+                    FtpWebRequest probe = (FtpWebRequest)WebRequest.Create(("ftp://" + item.Key + ":" + item.Value).TrimEnd('/') + "/");
+                    probe.Credentials = reqFTP.Credentials;
+                    probe.Proxy = proxy;
+                    probe.EnableSsl = enableSsl;
+                    probe.Method = WebRequestMethods.Ftp.PrintWorkingDirectory;
+                    probe.Timeout = reqFTP.Timeout;
+                    using (FtpWebResponse r = (FtpWebResponse)probe.GetResponse()) { }
                     // Written only when it changes, so the setting is not rewritten on every
                     // request.
                     if (AppConfig.Set.DefaultFTPServer != item.Key)
@@ -497,6 +504,14 @@ namespace _evvaRen
 
             catch (Exception ex)
             {
+                if (strm != null)
+                {
+                    strm.Close();
+                }
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 reqFTP.Abort();
                 return -2;
             }
@@ -555,6 +570,10 @@ namespace _evvaRen
             }
             catch (Exception ex)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 reqFTP.Abort();
                 return -2;
             }
@@ -592,9 +611,8 @@ namespace _evvaRen
                 reqFTP.Abort();
             }
 
-            // Unlike CreateRequest, this request is built from the path alone, with no server,
-            // credentials or timeout set.
-            reqFTP = (FtpWebRequest)FtpWebRequest.Create(Path);
+            // Built like MakeDirectory's request, on the server CreateRequest finds.
+            reqFTP = this.CreateRequest(FTPSevers, WebRequestMethods.Ftp.MakeDirectory, Path);
             reqFTP.Method = WebRequestMethods.Ftp.MakeDirectory;
             try
             {
@@ -668,6 +686,10 @@ namespace _evvaRen
             }
             catch (Exception ex)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 reqFTP.Abort();
                 return -2;
             }

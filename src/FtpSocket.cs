@@ -150,11 +150,11 @@ namespace _evvaRen
                     return 9;
                 }
                 string head = System.Text.Encoding.GetEncoding("GB2312").GetString(buff, 0, length);
-                // A read that fills the 1024-byte buffer is treated as unfinished and joined with
-                // the next read before parsing.
+                // A read that fills the 1024-byte buffer, or that does not yet end a line, is
+                // treated as unfinished and joined with the next read before parsing.
                 MsgTemp += head;//返回的信息
                 //如果没有读完一帧数据，则继续读
-                if (length >= buff.Length) continue;
+                if (length >= buff.Length || (length > 0 && !MsgTemp.EndsWith("\n"))) continue;
 
                 // Zero bytes means the server closed the connection, which ends the session with
                 // 0. A return of 9 means a connection failure, which Start retries.
@@ -243,16 +243,22 @@ namespace _evvaRen
                     case "125":
                     case "150": {
                         // Transfer starting
-                        FileStream fs = new FileStream(Filepath, FileMode.Open);
-                        int reads;
-                        while ((reads = fs.Read(buff, 0, buff.Length)) > 0)
+                        FileStream fs = new FileStream(Filepath, FileMode.Open, FileAccess.Read);
+                        try
                         {
-                            FileSocket.Send(buff, reads, SocketFlags.None);
-                            Interlocked.Add(ref UploadSize, (long)reads); //上传进度条文件大小
+                            int reads;
+                            while ((reads = fs.Read(buff, 0, buff.Length)) > 0)
+                            {
+                                FileSocket.Send(buff, reads, SocketFlags.None);
+                                Interlocked.Add(ref UploadSize, (long)reads); //上传进度条文件大小
+                            }
+                        }
+                        finally
+                        {
+                            fs.Close(); fs.Dispose(); 
                         }
                         // Closing the data socket marks the end of the file; the server then
                         // replies 226.
-                        fs.Close(); fs.Dispose(); 
                         Close(FileSocket);
 
                         this.watch.Stop();
@@ -406,7 +412,9 @@ namespace _evvaRen
                         i++;
                         if (i < 5 && status == 9)
                         {
-                            // A fresh socket is made because a closed socket cannot connect again.
+                            // A fresh socket is made because a closed socket cannot connect again;
+                            // the old one is closed first, ending its session.
+                            this.CommandSocket.Close();
                             this.CommandSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                             Show("无法连接到服务器，正在等待重试.... ");
                         }

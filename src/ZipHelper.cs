@@ -22,10 +22,12 @@ namespace _evvaRen
         {
             var flag = true;
             FileStream fileStream = null;
+            FileStream zipFile = null;
             try
             {
                 //输出
-                var zipOutputStream = new ZipOutputStream(File.Create(_depositPath));
+                zipFile = File.Create(_depositPath);
+                var zipOutputStream = new ZipOutputStream(zipFile);
 
                 //设置压缩标记
                 zipOutputStream.SetLevel(9);
@@ -55,6 +57,9 @@ namespace _evvaRen
             {
                 if (fileStream != null)
                     fileStream.Close();
+                // After a failure the archive is closed unfinished, so it is not left as a valid zip.
+                if (zipFile != null)
+                    zipFile.Close();
             }
             return flag;
         }
@@ -105,6 +110,7 @@ namespace _evvaRen
             {
                 //要调用winrar的 address(64位)
                 RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\WinRAR.exe");
+                if (rk == null) throw new Exception("未找到WinRAR程序,请先安装WinRAR.");
                 string str = rk.GetValue("").ToString();
                 rk.Close();
 
@@ -112,7 +118,7 @@ namespace _evvaRen
                 pinfo.FileName = str;
                 pinfo.Arguments = "x -p" + QuoteArgument(password) + " " + QuoteArgument(rarFile) + " " + QuoteArgument(unRarDir) + " -y";
                 pinfo.WindowStyle = ProcessWindowStyle.Hidden;//设置是否在新窗口中启动该进程的值 
-                pinfo.WorkingDirectory = rarFile;
+                pinfo.WorkingDirectory = Path.GetDirectoryName(rarFile);
                 Process pro = new Process();
                 pro.StartInfo = pinfo;
                 pro.Start();
@@ -194,9 +200,10 @@ namespace _evvaRen
         {
             var flag = true;
             FileStream fileStream = null;
+            ZipInputStream zipInputStream = null;
             try
             {
-                var zipInputStream = new ZipInputStream(File.OpenRead(_depositPath));
+                zipInputStream = new ZipInputStream(File.OpenRead(_depositPath));
                 var zipEntry = zipInputStream.GetNextEntry();
                 Directory.CreateDirectory(_floderPath);
                 while (zipEntry != null)
@@ -238,6 +245,11 @@ namespace _evvaRen
                 if (fileStream != null)
                     fileStream.Close();
                 flag = false;
+            }
+            finally
+            {
+                if (zipInputStream != null)
+                    zipInputStream.Close();
             }
             return flag;
         }

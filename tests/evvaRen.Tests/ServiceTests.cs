@@ -148,5 +148,60 @@ namespace evvaRen.Tests
             Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
             Assert.True(File.Exists(Path.Combine(folder, "scripts", "evvaRen", "readme.txt")));
         }
+
+        [Fact]
+        public void PlugInZipIsReleasedOnceUnpackedSoItCanBeDownloadedAgain()
+        {
+            string folder = UploadCheckTests.NewFolder();
+            string zip = Path.Combine(folder, "scripts.zip");
+            new System.Net.WebClient().DownloadFile(AppConfig.MaxPlug_Path, zip);
+            Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
+
+            new System.Net.WebClient().DownloadFile(AppConfig.MaxPlug_Path, zip);
+            Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
+        }
+
+        [Fact]
+        public void UploadGoesOnWhenTheServersGreetingArrivesInTwoParts()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            string received = null;
+            var peer = new Thread(() =>
+            {
+                using (var socket = listener.AcceptSocket())
+                {
+                    socket.ReceiveTimeout = 5000;
+                    socket.Send(System.Text.Encoding.ASCII.GetBytes("220 rea"));
+                    Thread.Sleep(300);
+                    socket.Send(System.Text.Encoding.ASCII.GetBytes("dy\r\n"));
+                    byte[] reply = new byte[64];
+                    received = System.Text.Encoding.ASCII.GetString(reply, 0, socket.Receive(reply));
+                }
+            }) { IsBackground = true };
+            peer.Start();
+
+            new FtpSocket("up", "pw", TipMsg: msg => { }).Start(new Dictionary<string, int> { { "127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port } });
+            peer.Join(5000);
+            listener.Stop();
+            Assert.Equal("USER up\r\n", received);
+        }
+
+        [Fact]
+        public void FtpClientDownloadsDeletesAndMakesFoldersOnTheServer()
+        {
+            string ftproot = Path.Combine(server.RunFolder, "ftproot");
+            File.WriteAllText(Path.Combine(ftproot, "client.txt"), "hello");
+            FtpClient ftp = new FtpClient(AppConfig.FTPServers, AppConfig.FtpUser, AppConfig.FtpPwd);
+            string local = Path.Combine(UploadCheckTests.NewFolder(), "client.txt");
+
+            Assert.True(ftp.Download("client.txt", local));
+            Assert.Equal("hello", File.ReadAllText(local));
+            Assert.True(ftp.DeleteFile("client.txt"));
+            Assert.False(File.Exists(Path.Combine(ftproot, "client.txt")));
+
+            ftp.CheckFtpPath("ALL/client/a");
+            Assert.True(Directory.Exists(Path.Combine(ftproot, "ALL", "client", "a")));
+        }
     }
 }
