@@ -150,12 +150,14 @@ namespace evvaRen.Tests
         }
 
         [Fact]
-        public void PlugInZipIsReleasedOnceUnpackedSoItCanBeDownloadedAgain()
+        public void PlugInZipCutShortIsReleasedSoItCanBeDownloadedAgain()
         {
             string folder = UploadCheckTests.NewFolder();
             string zip = Path.Combine(folder, "scripts.zip");
             new System.Net.WebClient().DownloadFile(AppConfig.MaxPlug_Path, zip);
-            Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
+            using (var cut = new FileStream(zip, FileMode.Open))
+                cut.SetLength(40);
+            Assert.False(new ZipHelper().DeCompressionZip(zip, folder));
 
             new System.Net.WebClient().DownloadFile(AppConfig.MaxPlug_Path, zip);
             Assert.True(new ZipHelper().DeCompressionZip(zip, folder));
