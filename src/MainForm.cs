@@ -56,12 +56,15 @@ namespace _evvaRen
             this.timer_update.Elapsed += Tim_Elapsed;//设置所执行的方法
             this.timer_update.AutoReset = true;
             this.timer_update.Start();
+            // The timer ends with the form, so it does not go on checking for a closed one.
+            this.FormClosed += delegate { this.timer_update.Dispose(); };
         }
         #endregion
 
         /// <summary>
-        /// No SynchronizingObject is set, so Elapsed runs on a thread-pool thread. An exception
-        /// from setting the badge is swallowed, so later ticks still run.
+        /// No SynchronizingObject is set, so Elapsed runs on a thread-pool thread; the badge is
+        /// set on the UI thread. An exception from handing it over (the form closing meanwhile)
+        /// is swallowed, so later ticks still run.
         /// </summary>
         void Tim_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -70,7 +73,7 @@ namespace _evvaRen
             {
                 try
                 {
-                    MenuItem.Items[4].Visible = true;
+                    BeginInvoke(new Action(() => MenuItem.Items[4].Visible = true));
                 }
                 catch (Exception)
                 {
@@ -198,7 +201,8 @@ namespace _evvaRen
             try
             {
                 // Settings are serialized with BinaryFormatter to Setting.bin beside the
-                // executable. If any step fails, the process ends with exit code 0 without saving.
+                // executable. If any step fails, the error is shown, then the process ends with exit
+                // code 0 without saving.
                 System.IO.FileStream stream = new System.IO.FileStream(Application.StartupPath + @"\Setting.bin", System.IO.FileMode.OpenOrCreate);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bin.Serialize(stream, AppConfig.Set); stream.Close();
@@ -207,7 +211,11 @@ namespace _evvaRen
                 IconControl.Visible = false;
                 Application.Exit();
             }
-            catch { System.Environment.Exit(0); }
+            catch (Exception ex)
+            {
+                new MsgWindow(MsgType.error, "保存设置出错，原因：" + ex.Message).ShowDialog();
+                System.Environment.Exit(0);
+            }
         }
         private void IconControl_Click(object sender, EventArgs e)
         {
@@ -243,6 +251,7 @@ namespace _evvaRen
                     System.Diagnostics.Process p = new System.Diagnostics.Process();
                     p.StartInfo.FileName = AppConfig.A3DExePath;
                     p.Start();
+                    p.Dispose();
                     break;
                 case "CadTool":
                     if (UserAuth.IsLogin == LoginType.Online)

@@ -156,6 +156,8 @@ namespace _evvaRen
             timer_update.Elapsed += Timer_update_Elapsed;
             timer_update.AutoReset = true;
             timer_update.Start();
+            // The timer ends with the form, so it does not go on updating a closed one.
+            FormClosed += delegate { timer_update.Dispose(); };
             ReadCADParamSet();
         }
 
@@ -167,27 +169,33 @@ namespace _evvaRen
             {
                 try
                 {
-                    ShowDownLoadingImage();
+                    Invoke(new Action(ShowDownLoadingImage));
                     RegistryKey localMachine = Registry.LocalMachine;
                     localMachine = localMachine.OpenSubKey("SOFTWARE\\Autodesk\\3dsMax\\16.0");
                     if (localMachine == null)
                     {
-                        MsgWindow msgWindow = new MsgWindow(MsgType.error, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
-                        lbPlug.Items[1].Visible = true;
-                        HideDownLoadingImage();
-                        msgWindow.ShowDialog();
+                        Invoke(new Action(delegate
+                        {
+                            MsgWindow msgWindow = new MsgWindow(MsgType.error, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
+                            lbPlug.Items[1].Visible = true;
+                            HideDownLoadingImage();
+                            msgWindow.ShowDialog();
+                        }));
                         return;
                     }
                     string text = localMachine.GetValue("Installdir") + "";
                     if (string.IsNullOrEmpty(text))
                     {
-                        MsgWindow msgWindow2 = new MsgWindow(MsgType.warning, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
-                        lbPlug.Items[1].Visible = true;
-                        HideDownLoadingImage();
-                        msgWindow2.ShowDialog();
+                        Invoke(new Action(delegate
+                        {
+                            MsgWindow msgWindow2 = new MsgWindow(MsgType.warning, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
+                            lbPlug.Items[1].Visible = true;
+                            HideDownLoadingImage();
+                            msgWindow2.ShowDialog();
+                        }));
                         return;
                     }
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                    ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
                     using (WebResponse webResponse = WebRequest.Create(AppConfig.MaxPlug_Path).GetResponse())
                     {
                         Stream responseStream = webResponse.GetResponseStream();
@@ -234,21 +242,34 @@ namespace _evvaRen
                         if (zipHelper.DeCompressionZip(fileInfo.FullName, text))
                         {
                             fileInfo.Delete();
+                            Invoke(new Action(delegate
+                            {
+                                lbPlug.Items[1].Visible = true;
+                                HideDownLoadingImage();
+                                MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
+                                msgWindow3.ShowDialog();
+                            }));
+                        }
+                        else
+                        {
+                            Invoke(new Action(() => new MsgWindow(MsgType.warning, "安装出错，原因：插件压缩包解压失败.").ShowDialog()));
+                        }
+                        Invoke(new Action(delegate
+                        {
                             lbPlug.Items[1].Visible = true;
                             HideDownLoadingImage();
-                            MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
-                            msgWindow3.ShowDialog();
-                        }
-                        lbPlug.Items[1].Visible = true;
-                        HideDownLoadingImage();
+                        }));
                     }
                 }
                 catch (Exception ex2)
                 {
-                    MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
-                    lbPlug.Items[1].Visible = true;
-                    HideDownLoadingImage();
-                    msgWindow4.ShowDialog();
+                    Invoke(new Action(delegate
+                    {
+                        MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
+                        lbPlug.Items[1].Visible = true;
+                        HideDownLoadingImage();
+                        msgWindow4.ShowDialog();
+                    }));
                 }
             });
         }
@@ -354,9 +375,9 @@ namespace _evvaRen
             {
                 try
                 {
-                    ShowDownLoadingImage();
+                    Invoke(new Action(ShowDownLoadingImage));
                     path += "\\";
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                    ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
                     using (WebResponse webResponse = WebRequest.Create(AppConfig.PavePlug_Path).GetResponse())
                     {
                         Stream responseStream = webResponse.GetResponseStream();
@@ -378,26 +399,42 @@ namespace _evvaRen
                             fileInfo.Delete();
                             string text2 = path + "acad.lsp";
                             string contents = "(defun S::STARTUP();\r\n(command \"_netload\" \"RegionConvert.dll\")\r\n)\r\n(load \"20170728my.fas\")\r\n(load \"20171012ipp.fas\")\r\n";
-                            File.AppendAllText(text2, contents);
-                            HideDownLoadingImage();
-                            lbPlug.Items[6].Visible = true;
-                            MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
-                            msgWindow3.ShowDialog();
+                            if (!File.Exists(text2) || !File.ReadAllText(text2).Contains(contents))
+                            {
+                                File.AppendAllText(text2, contents);
+                            }
+                            Invoke(new Action(delegate
+                            {
+                                HideDownLoadingImage();
+                                lbPlug.Items[6].Visible = true;
+                                MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
+                                msgWindow3.ShowDialog();
+                            }));
                         }
-                        lbPlug.Items[6].Visible = true;
-                        pictureDownLoading.Location = new Point(465, 79);
-                        Refresh();
-                        HideDownLoadingImage();
+                        else
+                        {
+                            Invoke(new Action(() => new MsgWindow(MsgType.warning, "安装出错，原因：插件压缩包解压失败.").ShowDialog()));
+                        }
+                        Invoke(new Action(delegate
+                        {
+                            lbPlug.Items[6].Visible = true;
+                            pictureDownLoading.Location = new Point(465, 79);
+                            Refresh();
+                            HideDownLoadingImage();
+                        }));
                     }
                 }
                 catch (Exception ex2)
                 {
-                    MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
-                    lbPlug.Items[6].Visible = true;
-                    pictureDownLoading.Location = new Point(465, 79);
-                    Refresh();
-                    HideDownLoadingImage();
-                    msgWindow4.ShowDialog();
+                    Invoke(new Action(delegate
+                    {
+                        MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
+                        lbPlug.Items[6].Visible = true;
+                        pictureDownLoading.Location = new Point(465, 79);
+                        Refresh();
+                        HideDownLoadingImage();
+                        msgWindow4.ShowDialog();
+                    }));
                 }
                 return;
             });
@@ -495,7 +532,7 @@ namespace _evvaRen
         {
             if (!string.IsNullOrEmpty(AppConfig.NewVersion))
             {
-                MenuItem.Items[4].Visible = true;
+                BeginInvoke(new Action(() => MenuItem.Items[4].Visible = true));
             }
         }
 
@@ -658,9 +695,9 @@ namespace _evvaRen
                     fs.Close();
                 }
             }
-            catch 
+            catch (Exception ex)
             {
-              System.Environment.Exit(0);
+                new MsgWindow(MsgType.error, "保存设置出错，原因：" + ex.Message).Show();
             }
         }
 

@@ -422,11 +422,15 @@ namespace _evvaRen
                                 {
                                     // The first .size file's name carries the dimensions as length
                                     // X width X height. For example, 1200X600X750.size gives 1200,
-                                    // 600 and 750. Only an uppercase X splits the values.
-                                    string[] a = files[0].Name.Substring(0, files[0].Name.LastIndexOf('.')).Split('X');
-                                    model.Length = a[0];
-                                    model.Width = a[1];
-                                    model.Height = a[2];
+                                    // 600 and 750. An uppercase or lowercase x splits the values; a name
+                                    // with fewer than three values leaves the dimensions blank.
+                                    string[] a = files[0].Name.Substring(0, files[0].Name.LastIndexOf('.')).Split('X', 'x');
+                                    if (a.Length >= 3)
+                                    {
+                                        model.Length = a[0];
+                                        model.Width = a[1];
+                                        model.Height = a[2];
+                                    }
                                 }
                                 list.Add(model);
                             }

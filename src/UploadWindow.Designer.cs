@@ -259,10 +259,13 @@ namespace _evvaRen
                             if (GlobalVariable.UploadType.Check())//检查配额
                             {
                                 //空间可以用，开启线程
-                                this.BtnStart.Enabled = false;
-                                this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
-                                this.BtnStop.Enabled = true;
-                                this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
+                                Invoke(new Action(delegate
+                                {
+                                    this.BtnStart.Enabled = false;
+                                    this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
+                                    this.BtnStop.Enabled = true;
+                                    this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
+                                }));
 
                                 thread = new Thread(new ParameterizedThreadStart(UploadFileFuction));
                                 thread.IsBackground = true;
@@ -286,10 +289,13 @@ namespace _evvaRen
                             break;
                         case UserTypeEnum.Factory:
                             //空间可以用，开启线程
-                            this.BtnStart.Enabled = false;
-                            this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
-                            this.BtnStop.Enabled = true;
-                            this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
+                            Invoke(new Action(delegate
+                            {
+                                this.BtnStart.Enabled = false;
+                                this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
+                                this.BtnStop.Enabled = true;
+                                this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
+                            }));
 
                             thread = new Thread(new ParameterizedThreadStart(UploadFileFuction));
                             thread.IsBackground = true;
@@ -424,6 +430,12 @@ namespace _evvaRen
 
         public void ShowColorMsg(string msg,Color? color=null)
         {
+            // Called from the upload task too: the list belongs to the UI thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => ShowColorMsg(msg, color)));
+                return;
+            }
             DuiLabel lbl = new DuiLabel();
             if (color != null)
                 lbl.ForeColor = color.Value;
@@ -441,6 +453,12 @@ namespace _evvaRen
 
         public void ShowMsg(string msg)
         {
+            // Called from the upload task too: the list belongs to the UI thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => ShowMsg(msg)));
+                return;
+            }
             DuiLabel lbl = new DuiLabel();
             lbl.ClientRectangle = new Rectangle(0, this.ListBox1.Items.Count * 15, this.ListBox1.Width, 15);
             lbl.Text = DateTime.Now + "   " + msg;

@@ -126,9 +126,9 @@ namespace _evvaRen
             Setting.MouseLeave += Lbl_MouseLeave;
             Setting.MouseEnter += Lbl_MouseEnter;
             ProcessTimer.Elapsed += ProcessTimer_Tick;
-            // The System.Timers callbacks below run on a thread-pool thread and set label text and
-            // menu visibility directly; with this check off, WinForms does not throw on those
-            // cross-thread control accesses.
+            // The System.Timers callbacks below run on a thread-pool thread; the 60-second one hands
+            // its label text and menu visibility to the UI thread. With this check off, WinForms does
+            // not throw on the cross-thread control accesses that remain.
             Form.CheckForIllegalCrossThreadCalls = false;
             User = (DuiLabel)this.MenuControl.DUIControls[1];
             // Names longer than 8 characters are cut to 6 plus an ellipsis, so "abcdefghi" shows
@@ -167,6 +167,8 @@ namespace _evvaRen
             timer_update.Elapsed += Timer_update_Elapsed;
             timer_update.AutoReset = true;
             timer_update.Start();
+            // The timer ends with the window, so it does not go on updating a closed one.
+            FormClosed += delegate { timer_update.Dispose(); };
             // Factory users do not see the model and texture quota rows.
             if (GlobalVariable.UserType == UserTypeEnum.Factory)
             {
@@ -295,13 +297,13 @@ namespace _evvaRen
 
         /// <summary>
         /// Runs every 60 seconds on a pool thread: shows the new-version menu entry once a version
-        /// is known, then refreshes the remaining quota.
+        /// is known, then refreshes the remaining quota; both are shown on the UI thread.
         /// </summary>
         private void Timer_update_Elapsed(object sender, ElapsedEventArgs e)
         {
             if (!string.IsNullOrEmpty(AppConfig.NewVersion))
             {
-                MenuItem.Items[4].Visible = true;
+                BeginInvoke(new Action(() => MenuItem.Items[4].Visible = true));
             }
             GetAssetsCost();
         }
@@ -328,8 +330,11 @@ namespace _evvaRen
                     // number; the catch below then leaves the old counts in place.
                     GlobalVariable.UploadType.ModelSurplus = Convert.ToInt32(result.result.ModelSurplus);
                     GlobalVariable.UploadType.ChartletSurplus = Convert.ToInt32(result.result.ChartletSurplus);
-                    lblMX.Text = GlobalVariable.UploadType.ModelSurplus.ToString();
-                    lblTT.Text = GlobalVariable.UploadType.ChartletSurplus.ToString();
+                    Invoke(new Action(delegate
+                    {
+                        lblMX.Text = GlobalVariable.UploadType.ModelSurplus.ToString();
+                        lblTT.Text = GlobalVariable.UploadType.ChartletSurplus.ToString();
+                    }));
                 }
             }
             catch (Exception)

@@ -138,5 +138,74 @@ namespace evvaRen.Tests
                 File.WriteAllText(config, shipped);
             }
         }
+
+        [Fact]
+        public void SettingsThatCannotBeWrittenOnCloseAreReportedAndTheProgramGoesOn()
+        {
+            string config = Path.Combine(Comm.genfunc.path, "path.config");
+            string shipped = File.ReadAllText(config);
+            string settings = Path.Combine(Application.StartupPath, "Setting.bin");
+            byte[] kept = File.Exists(settings) ? File.ReadAllBytes(settings) : null;
+            File.Delete(settings);
+            // A folder in the settings file's place makes the write fail.
+            Directory.CreateDirectory(settings);
+            try
+            {
+                using (var window = new SettingForm())
+                {
+                    window.Show();
+                    window.Close();
+                }
+                MsgWindow message = Application.OpenForms.OfType<MsgWindow>()
+                    .Single(m => Field<LayeredSkin.Controls.LayeredLabel>(m, "LblMsg").Text.StartsWith("保存设置出错"));
+                message.Close();
+            }
+            finally
+            {
+                Directory.Delete(settings);
+                if (kept != null) File.WriteAllBytes(settings, kept);
+                File.WriteAllText(config, shipped);
+            }
+        }
+
+        [Fact]
+        public void PluginDownloadMessageOpensOnTheUiThreadAndTheItemComesBack()
+        {
+            bool? onUiThread = null;
+            // The message is modal, so a timer of this thread answers it.
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (MsgWindow message in Application.OpenForms.OfType<MsgWindow>().ToList())
+                {
+                    onUiThread = !message.InvokeRequired;
+                    message.BeginInvoke(new Action(message.Close));
+                }
+            };
+            using (var window = new SettingForm())
+            {
+                window.Show();
+                answer.Start();
+                window.GetType().GetMethod("DownLoad_MouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { window, null });
+                var item = Field<LayeredSkin.Controls.LayeredListBox>(window, "lbPlug").Items[1];
+                PumpUntil(() => onUiThread != null && item.Visible && !Application.OpenForms.OfType<MsgWindow>().Any(), 20);
+                answer.Dispose();
+                Assert.True(onUiThread);
+                Assert.True(item.Visible);
+                Assert.Null(Field<PictureBox>(window, "pictureDownLoading").Image);
+            }
+        }
+
+        [Fact]
+        public void HubTimerEndsWhenTheHubCloses()
+        {
+            LoginForm.Login("shop1", "shop123");
+            var window = new MainForm();
+            window.Show();
+            var timer = Field<System.Timers.Timer>(window, "timer_update");
+            Assert.True(timer.Enabled);
+            window.Close();
+            Assert.False(timer.Enabled);
+        }
     }
 }

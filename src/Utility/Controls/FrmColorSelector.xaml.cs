@@ -38,7 +38,9 @@ namespace Utility.Controls
                 // Turns a colour index into a list position with a linear search. For example, 18
                 // gives position 9 and 1 gives 0. This only makes sense after InitColors has
                 // filled lstColorIndex, which the constructor does before any caller can set this.
+                RemoveCellEffect(SelectedIndex);
                 SelectedIndex = lstColorIndex.IndexOf(colorIndex);
+                AddCellEffect(SelectedIndex);
                 txtIndexColor.Text = colorIndex.ToString();
             }
         }
@@ -463,7 +465,7 @@ namespace Utility.Controls
             lstColorIndex.Add(223);
             arrColors[175] = Color.FromArgb(255, 204, 102, 153);
             lstColorIndex.Add(233);
-            arrColors[176] = Color.FromArgb(255, 204, 102, 153);
+            arrColors[176] = Color.FromArgb(255, 204, 102, 127);
             lstColorIndex.Add(243);
 
             arrColors[177] = Color.FromArgb(255, 153, 76, 76);
