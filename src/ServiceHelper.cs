@@ -22,19 +22,20 @@ namespace _evvaRen
             string paramData = Pars.GetUrlParams();
             byte[] postBytes = Encoding.ASCII.GetBytes(paramData);
            
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-            req.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.2; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
-            req.Method = "POST";
-            req.ContentType = "application/x-www-form-urlencoded";
-            req.ContentLength = postBytes.Length;
             if (url.ToLower().StartsWith("https"))
             {
-                System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls;
+                System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.SystemDefault;
             }
-            req.Proxy = null;
             //如果服务器断网，则进行重试5次
             for (int i = 0; i < 5; i++)
             {
+                //每次重试新建请求，一个请求只能发送一次
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                req.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.2; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
+                req.Method = "POST";
+                req.ContentType = "application/x-www-form-urlencoded";
+                req.ContentLength = postBytes.Length;
+                req.Proxy = null;
                 //发起请求
                 try
                 {
@@ -55,6 +56,7 @@ namespace _evvaRen
                 catch (WebException e)
                 {
                     HttpWebResponse webResponse = (HttpWebResponse)e.Response;
+                    if (webResponse != null) webResponse.Close();
                     if (ShowMsg != null)
                     {
                         if (i < 4)
@@ -87,6 +89,7 @@ namespace _evvaRen
             Pars.Params.Add("postUrl", proxyUrl);
             Pars.Params.Add("paramData", paramData);
             ServiceResult serverResult = DoService(AppConfig.ServiceUrl, Pars);
+            if (serverResult == null || serverResult.JSON == null) return result;
             serverResult.JSON = serverResult.JSON.Replace(@"\", "").Trim(new char[] { '"' });
             return JsonConvert.DeserializeObject<BusinessAssets<T>>(serverResult.JSON);
         }

@@ -12,7 +12,8 @@ namespace _evvaRen
         {
             string version = IniHelper.staticReadValue("General", "version", AppConfig.LocalVersionFile, 100);
             string curVersion = ApiHelper.GetToolVersion();
-            if (version.CompareTo(curVersion) < 0)
+            Version local, server;
+            if (Version.TryParse(version, out local) && Version.TryParse(curVersion, out server) ? local < server : version.CompareTo(curVersion) < 0)
             {
                 AppConfig.CurrentVersion = version.ToString();
                 AppConfig.NewVersion = curVersion;

@@ -69,8 +69,8 @@ namespace _evvaRen.Class
             {
                 string strBrand = GetStringValueByColumnName(row, "品牌");
                 // Substring match on the name; the first matching brand wins. A blank 品牌 cell
-                // matches the first brand in the list, because every string contains "".
-                CategoryNew parent = GlobalVariable.Brands.Find(t => t.CategoryName.Contains(strBrand));
+                // matches no brand.
+                CategoryNew parent = string.IsNullOrEmpty(strBrand) ? null : GlobalVariable.Brands.Find(t => t.CategoryName.Contains(strBrand));
                 // -1 marks a brand that was not found; the list may also be empty if loading
                 // failed.
                 value.BrandId = parent == null ? -1 : parent.CategoryId;
@@ -91,9 +91,8 @@ namespace _evvaRen.Class
             } else
             {
                 string strStyle = GetStringValueByColumnName(row, "风格");
-                // Same substring rule as brands: a blank 风格 picks the first style, and no match
-                // gives -1.
-                CategoryNew parent = GlobalVariable.Styles.Find(t => t.CategoryName.Contains(strStyle));
+                // Same substring rule as brands: a blank 风格 or no match gives -1.
+                CategoryNew parent = string.IsNullOrEmpty(strStyle) ? null : GlobalVariable.Styles.Find(t => t.CategoryName.Contains(strStyle));
                 value.Style = parent == null ? -1 : parent.CategoryId;
             }
             // The 产品色调ID text is used unchanged, with no check that it is numeric.
@@ -101,8 +100,8 @@ namespace _evvaRen.Class
             if (string.IsNullOrEmpty(styleIdStr))
             {
                 string strColor = GetStringValueByColumnName(row, "颜色");
-                // A blank 颜色 matches the first colour, because every string contains "".
-                CategoryNew parent = GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
+                // A blank 颜色 matches no colour and gives "-1".
+                CategoryNew parent = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
                 value.Color = parent == null ? "-1" : parent.CategoryId.ToString();;
             } else
             {
@@ -191,7 +190,7 @@ namespace _evvaRen.Class
             if (string.IsNullOrEmpty(styleIdStr))
             {
                 string strColor = GetStringValueByColumnName(row, "颜色");
-                CategoryNew parent1 = GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
+                CategoryNew parent1 = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
                 value.Color = parent1 == null ? "-1" : parent1.CategoryId.ToString();
             }
             else

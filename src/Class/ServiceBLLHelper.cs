@@ -152,8 +152,11 @@ namespace _evvaRen.Class
             data.command = "Product/CreateProductIdToPrice";
             data.Params.Add("authCode", UserAuth.AuthCode);
             data.Params.Add("jsonProductIdToPrice", JsonConvert.SerializeObject(productIdToPrice));
-            // The reply is not checked, so a failed price record raises no error here.
             ServiceResult result = ServiceHelper.DoService(AppConfig.ServiceUrl, data);
+            if (result.Status != 200)
+            {
+                throw new Exception("创建产品价格失败:" + result.ErrorMessage);
+            }
         }
 
         /// <summary>

@@ -29,10 +29,11 @@ namespace NetRequestApi
             string json;
             if (data != null)
             {
+                data = new Dictionary<string, object>(data);
                 List<string> keys = new List<string>(data.Keys);
                 for (int i = 0; i < data.Count; i++)
                 {
-                    data[keys[i]] = HttpUtility.UrlEncode(data[keys[i]].ToString());
+                    data[keys[i]] = HttpUtility.UrlEncode(Convert.ToString(data[keys[i]]));
                 }
             }
 
@@ -94,7 +95,7 @@ namespace NetRequestApi
                 Stream devStream = httpWebRequest.GetRequestStream();
                 devStream.Write(requestByte, 0, requestByte.Length);
                 devStream.Close();
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
                 json = streamReader.ReadToEnd();
@@ -148,7 +149,7 @@ namespace NetRequestApi
             Stream devStream = httpWebRequest.GetRequestStream();
             devStream.Write(requestByte, 0, requestByte.Length);
             devStream.Close();
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
 
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);

@@ -47,6 +47,68 @@ namespace evvaRen.Tests
         }
 
         [Fact]
+        public void VersionCheckComparesTheNumbersOfEachPart()
+        {
+            string versionFile = AppConfig.LocalVersionFile;
+            AppConfig.LocalVersionFile = Path.Combine(UploadCheckTests.NewFolder(), "version.ini");
+            File.WriteAllText(AppConfig.LocalVersionFile, "[General]\r\nversion=10.0.0\r\n");
+            try
+            {
+                UpdateHelper.CheckVersion();
+            }
+            finally
+            {
+                AppConfig.LocalVersionFile = versionFile;
+            }
+
+            Assert.Equal("10.0.0", AppConfig.CurrentVersion);
+            Assert.Equal(string.Empty, AppConfig.NewVersion);
+        }
+
+        [Fact]
+        public void RequestsLeaveTheTlsVersionToTheSystem()
+        {
+            ServiceHelper.DoService("https://127.0.0.1:1/web3d.axd", new ServiceData { command = "Security/Login" });
+            Assert.NotEqual(System.Net.SecurityProtocolType.Tls, System.Net.ServicePointManager.SecurityProtocol);
+
+            ApiHelper.GetToolVersion();
+            Assert.NotEqual(System.Net.SecurityProtocolType.Tls, System.Net.ServicePointManager.SecurityProtocol);
+        }
+
+        [Fact]
+        public void RequestIsSentAgainAfterTheConnectionDrops()
+        {
+            // A service that drops the first connection without an answer and answers the next one.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        using (var client = listener.AcceptTcpClient())
+                        {
+                            var stream = client.GetStream();
+                            Thread.Sleep(200);
+                            stream.Read(new byte[65536], 0, 65536);
+                            byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 25\r\nConnection: close\r\n\r\n{\"Status\":200,\"JSON\":\"1\"}");
+                            if (i == 1)
+                                stream.Write(reply, 0, reply.Length);
+                        }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+            var messages = new List<string>();
+            ServiceResult result = ServiceHelper.DoService("http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/web3d.axd", new ServiceData { command = "Security/Login" }, messages.Add);
+            listener.Stop();
+
+            Assert.Equal(200, result.Status);
+            Assert.Single(messages);
+        }
+
+        [Fact]
         public void LookupListsLoadForTheUploadWindow()
         {
             LoginForm.Login("shop1", "shop123");
@@ -76,6 +138,23 @@ namespace evvaRen.Tests
             ServiceHelper.BusinessService<Tuple<bool, string>>(AppConfig.BusinessServiceUrl, reduce);
 
             Assert.Equal(before - 2, ServiceHelper.BusinessService<Assets>(AppConfig.BusinessServiceUrl, read).result.ModelSurplus);
+        }
+
+        [Fact]
+        public void QuotaReadWithoutAValidLoginGivesNoResult()
+        {
+            string authCode = UserAuth.AuthCode;
+            UserAuth.AuthCode = string.Empty;
+            ServiceData read = new ServiceData { command = "api/services/bcs/assetscost/getAssetsCost" };
+            read.Params.Add("DeptId", "D0002");
+            try
+            {
+                Assert.Null(ServiceHelper.BusinessService<Assets>(AppConfig.BusinessServiceUrl, read).result);
+            }
+            finally
+            {
+                UserAuth.AuthCode = authCode;
+            }
         }
 
         [Fact]
@@ -136,6 +215,34 @@ namespace evvaRen.Tests
             Assert.Contains(product.ProductId, server.State().ToString());
             Assert.Contains(material.MaterialId, server.State().ToString());
             Assert.Equal("Furniture", material.MaterialType);
+        }
+
+        [Fact]
+        public void BlankBrandStyleAndColourCellsAreNotFound()
+        {
+            LoginForm.Login("shop1", "shop123");
+            ServiceBLLHelper.GetColors();
+            ServiceBLLHelper.GetStyles();
+            ServiceBLLHelper.GetBrands();
+            GlobalVariable.UploadType.Type = UploadTypeEnum.MAX;
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "文件名", "产品名称", "品牌", "风格", "颜色" })
+                table.Columns.Add(column);
+            var row = table.Rows.Add("sofa.zip", "沙发", "", "", "");
+
+            Product product = row.ReadProductInfo();
+            Assert.Equal(-1, product.BrandId);
+            Assert.Equal(-1, product.Style);
+            Assert.Equal("-1", product.Color);
+            Assert.Equal("-1", row.ReadDesignMaterialInfo().Color);
+        }
+
+        [Fact]
+        public void PriceForAProductTheServiceDoesNotKnowIsAnError()
+        {
+            LoginForm.Login("factory1", "factory123");
+
+            Assert.Throws<Exception>(() => ServiceBLLHelper.CreateProductIdToPrice(new ProductIdToPrice { ProductId = "P-none", Code = "sofa", ProductLevel = "0" }));
         }
 
         [Fact]
