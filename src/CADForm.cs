@@ -135,7 +135,7 @@ namespace _evvaRen
         {
             if (!string.IsNullOrEmpty(AppConfig.NewVersion))
             {
-                this.MenuItem.Items[4].Visible = true;
+                this.BeginInvoke(new Action(() => this.MenuItem.Items[4].Visible = true));
             }
         }
 
@@ -360,6 +360,10 @@ namespace _evvaRen
             oFileDialog.Title = "选择CAD2012主程序";
             if (oFileDialog.ShowDialog() != DialogResult.OK)
                 return false;
+            if (AppConfig.Set == null)
+            {
+                AppConfig.Set = new AppSetting();
+            }
             AppConfig.Set.CADEXEPath = oFileDialog.FileName;
             return true;
         }
@@ -388,6 +392,12 @@ namespace _evvaRen
 
         public void ShowMsg(string msg)
         {
+            // Called from the queue timer and the job threads too: the text box is changed on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => ShowMsg(msg)));
+                return;
+            }
             ListMsg.AppendText(DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss ") + msg + "\r\n");
         }
 
@@ -610,8 +620,17 @@ namespace _evvaRen
                     // Substring(0, 8) has room.
                     if (json.Substring(0, 8) == "{Base64}")
                         json = json.Substring(8);
-                    byte[] b = Comm.Base64Helper.Decompress(Convert.FromBase64String(json));
-                    ft.Content = genfunc.BytesToUtf8(b);
+                    try
+                    {
+                        byte[] b = Comm.Base64Helper.Decompress(Convert.FromBase64String(json));
+                        ft.Content = genfunc.BytesToUtf8(b);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.m_bRun = false;
+                        ShowMsg("遇到错误，无法继续处理！具体原因为：" + ex.Message);
+                        return;
+                    }
                 }
                 else
                     ft.Content = json;
@@ -664,6 +683,7 @@ namespace _evvaRen
                     }
                     else
                     {
+                        this.m_bRun = false;
                         return;
                     }
 
@@ -701,7 +721,16 @@ namespace _evvaRen
                     }
                     else
                     {
-                        s = new Cabinet1.ParseC1().ParseToCAD(xe.ToString(), DwgSize);
+                        try
+                        {
+                            s = new Cabinet1.ParseC1().ParseToCAD(xe.ToString(), DwgSize);
+                        }
+                        catch (Exception ex)
+                        {
+                            this.m_bRun = false;
+                            ShowMsg("遇到错误，无法继续处理！具体原因为：" + ex.Message);
+                            return;
+                        }
                         ft.Content = s;
                     }
                 }
@@ -767,15 +796,24 @@ namespace _evvaRen
                     // Index 0 reuses pc from the last CabinetLayout job. If no such job has run,
                     // pc is null and empty content is written.
                     string s = "";
-                    switch (m_iIndex)
+                    try
                     {
-                        case 0:
-                            if (pc != null)
-                                s = pc.ParseToCAD(xe_Content, m_sNet, m_sAuthcode, DwgSize);
-                            break;
-                        case 1:
-                            s = new Cabinet1.ParseC1().ParseToCAD(xe_Content, DwgSize);
-                            break;
+                        switch (m_iIndex)
+                        {
+                            case 0:
+                                if (pc != null)
+                                    s = pc.ParseToCAD(xe_Content, m_sNet, m_sAuthcode, DwgSize);
+                                break;
+                            case 1:
+                                s = new Cabinet1.ParseC1().ParseToCAD(xe_Content, DwgSize);
+                                break;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        this.m_bRun = false;
+                        ShowMsg("遇到错误，无法继续处理！具体原因为：" + ex.Message);
+                        return;
                     }
                     ft.Content = s;
                     byte[] msg = genfunc.ObjectToBytesWithLength<CADFileTran>(ft);
@@ -795,9 +833,11 @@ namespace _evvaRen
 
         private void CadForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            timer_update.Dispose();
             if (m_queues_timer != null)
             {
-                // Only the reference is dropped. The timer object itself is not disposed here.
+                // The closed form takes no more jobs: the polling timer is disposed with it.
+                m_queues_timer.Dispose();
                 m_queues_timer = null;
             }
         }

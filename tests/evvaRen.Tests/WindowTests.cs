@@ -110,6 +110,82 @@ namespace evvaRen.Tests
         }
 
         [Fact]
+        public void CadJobRunsWithNoSettingsAndTheClosedWindowTakesNoMoreJobs()
+        {
+            LoginForm.Login("shop1", "shop123");
+            string cadProgram = Path.Combine(ServiceStandIn.Root, "stubs", "CadProgram", "bin", "Debug", "net48", "CadStandIn.exe");
+            string drawings = Path.Combine(Path.GetDirectoryName(cadProgram), "drawings");
+            Directory.CreateDirectory(drawings);
+            string[] before = Directory.GetFiles(drawings);
+            string queue = AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue");
+            var job = new JObject { ["UID"] = UserAuth.UserId, ["Xml"] = "<CabinetLayout type=\"cupboard\"><Board name=\"top\" width=\"900\" /></CabinetLayout>" };
+            string queueId = (string)JObject.Parse(new WebClient().UploadString(queue, job.ToString()))["QueueId"];
+            AppSetting settings = AppConfig.Set;
+            bool checks = Control.CheckForIllegalCrossThreadCalls;
+            // No settings (a Setting.bin that holds none), and the cross-thread checks a debugger turns on.
+            AppConfig.Set = null;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                using (var window = new CadForm())
+                using (var dialogs = new Timer { Interval = 200 })
+                {
+                    window.Show();
+                    // Answers Start's two dialogs: the notice that no CAD path is set, then the choice of the CAD program.
+                    dialogs.Tick += (s, e) =>
+                    {
+                        foreach (MsgWindow notice in Application.OpenForms.OfType<MsgWindow>().ToList())
+                            notice.Close();
+                        var choice = Field<OpenFileDialog>(window, "oFileDialog");
+                        if (choice != null && typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(choice) is Form form && form.Visible)
+                        {
+                            dialogs.Stop();
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(choice)).Text = cadProgram;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(choice)).PerformClick();
+                        }
+                    };
+                    dialogs.Start();
+                    Click(window, "Start_Click");
+                    PumpUntil(() => Directory.GetFiles(drawings).Length > before.Length, 40);
+                    Click(window, "Close_Click");
+                    PumpUntil(() => false, 1);
+                    window.Close();
+                }
+                string drawing = File.ReadAllText(Directory.GetFiles(drawings).Except(before).Single());
+                Assert.Contains("ParseC2 CabinetLayout DwgSize=8310,5700|8310,716", drawing);
+                Assert.Equal(3, (int)server.State()["cadqueue"].Single(q => (string)q["QueueId"] == queueId)["Status"]);
+
+                // A job queued after the window has closed stays in the queue (another user's, so no later test takes it).
+                LoginForm.Login("factory1", "factory123");
+                job["UID"] = UserAuth.UserId;
+                string laterId = (string)JObject.Parse(new WebClient().UploadString(queue, job.ToString()))["QueueId"];
+                PumpUntil(() => false, 8);
+                Assert.Equal(0, (int)server.State()["cadqueue"].Single(q => (string)q["QueueId"] == laterId)["Status"]);
+            }
+            finally
+            {
+                AppConfig.Set = AppConfig.Set ?? settings;
+                Control.CheckForIllegalCrossThreadCalls = checks;
+            }
+        }
+
+        [Theory]
+        [InlineData("{Base64}This job content is not Base64 at all!")]
+        [InlineData("{Base64}PENhYmluZXRMYXlvdXQgdHlwZT0id2FyZHJvYmUiPjxCb2FyZCBuYW1lPSJzaWRlIiAvPjwvQ2FiaW5ldExheW91dD4=")]
+        public void CadJobThatIsNotCompressedBase64GivesItsMessage(string content)
+        {
+            LoginForm.Login("shop1", "shop123");
+            using (var window = new CadForm())
+            {
+                window.Show();
+                // What the queue timer's job thread runs with the job's content.
+                window.GetType().GetMethod("RunCADTask", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { content });
+                Assert.Contains("遇到错误，无法继续处理！", Field<Control>(window, "ListMsg").Text);
+                window.Close();
+            }
+        }
+
+        [Fact]
         public void DrawingParametersAreWrittenToPathConfigAndReadBack()
         {
             string config = Path.Combine(Comm.genfunc.path, "path.config");
