@@ -392,8 +392,9 @@ namespace _evvaRen
 
         public void ShowMsg(string msg)
         {
-            // Called from the queue timer and the job threads too: the text box is changed on the UI thread.
-            if (InvokeRequired)
+            // Called from the queue timer and the job threads too: the text box is changed on the UI
+            // thread while the window has one (a closed window has no handle to invoke on).
+            if (InvokeRequired && IsHandleCreated)
             {
                 BeginInvoke(new Action(() => ShowMsg(msg)));
                 return;

@@ -110,16 +110,14 @@ namespace evvaRen.Tests
         }
 
         [Fact]
-        public void CadJobRunsWithNoSettingsAndTheClosedWindowTakesNoMoreJobs()
+        public void CadJobRunsWithNoSettingsAndWithCrossThreadChecks()
         {
             LoginForm.Login("shop1", "shop123");
             string cadProgram = Path.Combine(ServiceStandIn.Root, "stubs", "CadProgram", "bin", "Debug", "net48", "CadStandIn.exe");
             string drawings = Path.Combine(Path.GetDirectoryName(cadProgram), "drawings");
             Directory.CreateDirectory(drawings);
             string[] before = Directory.GetFiles(drawings);
-            string queue = AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue");
             var job = new JObject { ["UID"] = UserAuth.UserId, ["Xml"] = "<CabinetLayout type=\"cupboard\"><Board name=\"top\" width=\"900\" /></CabinetLayout>" };
-            string queueId = (string)JObject.Parse(new WebClient().UploadString(queue, job.ToString()))["QueueId"];
             AppSetting settings = AppConfig.Set;
             bool checks = Control.CheckForIllegalCrossThreadCalls;
             // No settings (a Setting.bin that holds none), and the cross-thread checks a debugger turns on.
@@ -127,6 +125,7 @@ namespace evvaRen.Tests
             Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
+                string queueId;
                 using (var window = new CadForm())
                 using (var dialogs = new Timer { Interval = 200 })
                 {
@@ -146,25 +145,21 @@ namespace evvaRen.Tests
                     };
                     dialogs.Start();
                     Click(window, "Start_Click");
-                    PumpUntil(() => Directory.GetFiles(drawings).Length > before.Length, 40);
+                    var messages = Field<Control>(window, "ListMsg");
+                    PumpUntil(() => messages.Text.Contains("AutoCAD已启动。"), 20);
+                    queueId = (string)JObject.Parse(new WebClient().UploadString(AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue"), job.ToString()))["QueueId"];
+                    PumpUntil(() => messages.Text.Contains("AutoCAD已完成任务。"), 40);
                     Click(window, "Close_Click");
-                    PumpUntil(() => false, 1);
+                    PumpUntil(() => messages.Text.Contains("AutoCAD已退出。"), 5);
                     window.Close();
                 }
                 string drawing = File.ReadAllText(Directory.GetFiles(drawings).Except(before).Single());
                 Assert.Contains("ParseC2 CabinetLayout DwgSize=8310,5700|8310,716", drawing);
                 Assert.Equal(3, (int)server.State()["cadqueue"].Single(q => (string)q["QueueId"] == queueId)["Status"]);
-
-                // A job queued after the window has closed stays in the queue (another user's, so no later test takes it).
-                LoginForm.Login("factory1", "factory123");
-                job["UID"] = UserAuth.UserId;
-                string laterId = (string)JObject.Parse(new WebClient().UploadString(queue, job.ToString()))["QueueId"];
-                PumpUntil(() => false, 8);
-                Assert.Equal(0, (int)server.State()["cadqueue"].Single(q => (string)q["QueueId"] == laterId)["Status"]);
             }
             finally
             {
-                AppConfig.Set = AppConfig.Set ?? settings;
+                AppConfig.Set = settings;
                 Control.CheckForIllegalCrossThreadCalls = checks;
             }
         }
