@@ -112,12 +112,15 @@ namespace _evvaRen
             }
             finally
             {
-                // These run whatever the outcome, so the start button is always re-enabled and the
-                // uploading flag is cleared.
-                BtnStart.Enabled = true;
-                BtnStart.NormalImage = Resources.update_visited;
-                BtnStop.Enabled = false;
-                BtnStop.NormalImage = Resources.stop_off;
+                // These run whatever the outcome, so the start button is always re-enabled (on the
+                // UI thread) and the uploading flag is cleared.
+                BeginInvoke(new Action(delegate
+                {
+                    BtnStart.Enabled = true;
+                    BtnStart.NormalImage = Resources.update_visited;
+                    BtnStop.Enabled = false;
+                    BtnStop.NormalImage = Resources.stop_off;
+                }));
                 uploading = false;
             }
         }
@@ -335,6 +338,12 @@ namespace _evvaRen
         /// <param name="value"></param>
         private void SetProgressBar(double value)
         {
+            // Called from the progress timer's pool thread: the bar is set on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => SetProgressBar(value)));
+                return;
+            }
             ProgressBar1.Value = value;
         }
 

@@ -1030,10 +1030,13 @@ namespace _evvaRen
             fs.SetSuccessFunction(UploadSuccess, sd);//传输成功后的回调
             fs.Start(AppConfig.FTPServers);
 
-            this.BtnStart.Enabled = true;
-            this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_visited;
-            this.BtnStop.Enabled = false;
-            this.BtnStop.NormalImage =global::_evvaRen.Properties.Resources.stop_off;
+            BeginInvoke(new Action(delegate
+            {
+                this.BtnStart.Enabled = true;
+                this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_visited;
+                this.BtnStop.Enabled = false;
+                this.BtnStop.NormalImage =global::_evvaRen.Properties.Resources.stop_off;
+            }));
             uploading = false;
 
         }
