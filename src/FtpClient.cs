@@ -104,7 +104,8 @@ namespace _evvaRen
             {
                 try
                 {
-                    string temp = ("ftp://" + item.Key + ":" + item.Value).TrimEnd('/') + RemotePath;
+                    string server = ("ftp://" + item.Key + ":" + item.Value).TrimEnd('/');
+                    string temp = server + RemotePath;
                     if (!string.IsNullOrEmpty(filename))
                     {
                         temp += filename;
@@ -124,7 +125,7 @@ namespace _evvaRen
                     // Bounds each probe (and the request returned) to 3 seconds, so an unreachable
                     // server costs about that much before the next is tried.
                     reqFTP.Timeout = 3000;
-                    FtpWebRequest probe = (FtpWebRequest)WebRequest.Create(("ftp://" + item.Key + ":" + item.Value).TrimEnd('/') + "/");
+                    FtpWebRequest probe = (FtpWebRequest)WebRequest.Create(server + "/");
                     probe.Credentials = reqFTP.Credentials;
                     probe.Proxy = proxy;
                     probe.EnableSsl = enableSsl;

@@ -52,6 +52,12 @@ namespace evvaRen.Tests
             return JObject.Parse(File.ReadAllText(Path.Combine(RunFolder, "state.json")));
         }
 
+        /// <summary>Queues a CAD job ({"UID": ..., "Xml": ...}) through the stand-in's /admin/queue; gives its queue id.</summary>
+        public string Queue(JObject job)
+        {
+            return (string)JObject.Parse(new System.Net.WebClient().UploadString(AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue"), job.ToString()))["QueueId"];
+        }
+
         public void Dispose()
         {
             process.Kill();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using _evvaRen;
@@ -92,7 +91,7 @@ namespace evvaRen.Tests
             Directory.CreateDirectory(drawings);
             string[] before = Directory.GetFiles(drawings);
             var job = new JObject { ["UID"] = UserAuth.UserId, ["Xml"] = "<CabinetLayout type=\"wardrobe\"><Board name=\"side\" width=\"600\" /></CabinetLayout>" };
-            string queueId = (string)JObject.Parse(new WebClient().UploadString(AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue"), job.ToString()))["QueueId"];
+            string queueId = server.Queue(job);
 
             using (var window = new CadForm())
             {
@@ -147,7 +146,7 @@ namespace evvaRen.Tests
                     Click(window, "Start_Click");
                     var messages = Field<Control>(window, "ListMsg");
                     PumpUntil(() => messages.Text.Contains("AutoCAD已启动。"), 20);
-                    queueId = (string)JObject.Parse(new WebClient().UploadString(AppConfig.ServiceUrl.Replace("/web3d.axd", "/admin/queue"), job.ToString()))["QueueId"];
+                    queueId = server.Queue(job);
                     PumpUntil(() => messages.Text.Contains("AutoCAD已完成任务。"), 40);
                     Click(window, "Close_Click");
                     PumpUntil(() => messages.Text.Contains("AutoCAD已退出。"), 5);
