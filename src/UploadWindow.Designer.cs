@@ -1,1043 +1,1861 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
-using System.Threading.Tasks;
-using System.Timers;
-using System.Windows.Forms;
-using _evvaRen.Class;
-using _evvaRen.Models;
-using LayeredSkin.Controls;
-using LayeredSkin.DirectUI;
-using LayeredSkin.Forms;
-using Timer = System.Timers.Timer;
-
 namespace _evvaRen
 {
-    public partial class UploadWindow:LayeredForm
+    partial class UploadWindow
     {
-        private void BtnStart_Click(object sender, EventArgs e)
+        private void InitializeComponent()
         {
-            if (uploading)
-            {
-                return;
-            }
-            uploading = true;
-
-            var strPath = TxtPath.Text.Trim();
-            //验证授权
-            if (string.IsNullOrEmpty(UserAuth.AuthCode))
-            {
-                uploading = false;
-                ShowMsgWindow(MsgType.warning, "未获取授权码,请重新登录。");
-                return;
-            }
-            //验证空
-            if (string.IsNullOrEmpty(strPath))
-            {
-                uploading = false;
-                ShowMsgWindow(MsgType.remind, "请先选择路径...");
-                return;
-            }
-            //验证路径空格
-            if (strPath.IndexOf(" ")>=0)
-            {
-                uploading = false;
-                ShowMsgWindow(MsgType.remind, "文件路径不能包含空格，请检查。");
-                return;
-            }
-
-            //验证路径否存在
-            if (!Directory.Exists(strPath))
-            {
-                uploading = false;
-                ShowMsgWindow(MsgType.error, "文件不存在，请重新选择！");
-                return;
-            }
-            //验证进程是否在上传中
-            if (thread!=null&&thread.IsAlive)
-            {
-                uploading = false;
-                ShowMsgWindow(MsgType.warning, "文件正在上传到服务器，请先停止再重新上传！");
-                return;
-            }
-
-            GlobalVariable.UploadType.Count = 0;
-
-            Task.Factory.StartNew(() =>
-            {
-                //先检查一级目录下是否包含不安全的文件
-                var unsafefiles = CheckFile(strPath);
-                if (unsafefiles != null && unsafefiles.Count > 0)
-                {
-                    foreach (var item in unsafefiles)
-                    {
-                        ShowMsg(item);
-                    }
-                    ShowMsg("请将不安全文件删除后再上传。");
-
-                    uploading = false;
-                    return;
-                }
-
-                //检查文件中是否存在zip(今后只支持zip上传)
-                var zipfilters =  new[] { "*.zip" };
-                var filterZips = DirectoryAction.SearchFile(strPath, SearchOption.TopDirectoryOnly, zipfilters);
-                if (filterZips == null)
-                {
-                    filterZips=new List<FileInfo>(); 
-                }
-
-                //检查文件中是否存在excel表格
-                var excelfilters = new[] { "*.xls", "*.xlsx" };
-                var filterExcels = filterZips.Count > 0
-                    ? DirectoryAction.SearchFile(strPath, SearchOption.TopDirectoryOnly, excelfilters)
-                    : DirectoryAction.SearchFile(strPath, SearchOption.AllDirectories, excelfilters);
-                if (filterExcels.Count == 0)
-                {
-                    ShowMsg("上传目录不含excel表格,请检查后再上传。");
-                    uploading = false;
-                    return;
-                }
-                if (filterExcels.Count > 1)
-                {
-                    ShowMsg("上传目录包含多个excel表格,请清理不需要的excel再上传。");
-                    uploading = false;
-                    return;
-                }
-
-
-                ShowMsg("检查您选择目录下的文件是否被打开！");
-                DirectoryInfo directory = new DirectoryInfo(strPath);
-                FileInfo[] files = directory.GetFiles("*.*", SearchOption.AllDirectories);
-                for (int i = 0; i < files.Length; i++)
-                {
-                    if (FileAction.IsFileInUse(files[i].FullName))
-                    {
-                        ShowMsgWindow(MsgType.error, "文件【" + files[i].Name + "】被打开，请关闭后重试！");
-                        ShowMsg("文件【" + files[i].Name + "】被打开，请关闭后重试！");
-
-                        uploading = false;
-                        return;
-                    }
-                }
-                //验证目录下必须含有SVJ文件夹或者压缩包文件
-                if (filterZips.Count == 0 && !Directory.Exists(strPath + @"\" + DirectoryAction._svjFolderName))
-                {
-                    ShowMsgWindow(MsgType.error, "缺少SVJ文件夹或ZIP文件，请选择正确的目录后重试！");
-
-                    uploading = false;
-                    return;
-                }
-
-                //上传文件类型
-                //1.上传的是一级/二级目录
-                if (filterZips.Count > 0)
-                {
-                    GlobalVariable.UploadType.Type = UploadTypeEnum.MAX;
-                }
-                else
-                {
-                    var svjfilter = new [] {"*.3AR", "*.A3D", "*.3VJ","*.svj"};
-                  var svjfile=  DirectoryAction.SearchFile(strPath, SearchOption.AllDirectories, svjfilter);
-                    if (svjfile != null &&
-                        svjfile.Count > 0)//2.上传的是一级目录
-                    {
-                        GlobalVariable.UploadType.Type = UploadTypeEnum.Model;
-                    }
-                    else //3.贴图目录
-                    {
-                        GlobalVariable.UploadType.Type = UploadTypeEnum.Map;
-                    }
-                }
-
-                ShowMsg("开始检查excel表格内容及文件夹内容...");
-
-                #region 检查excel筛选错误项
-                var errorinfos=InspectHelper.InspectExcel(filterExcels[0].FullName,strPath);
-                if (errorinfos.Count > 0)
-                {
-                    ShowMsg("检查过程中发现如下错误：");
-                    foreach (var errinfo in errorinfos)
-                    {
-                        ShowMsg(errinfo);
-                    }
-                    ShowMsg("请修改后重新上传！");
-                    uploading = false;
-                    return;
-                }
-
-
-                #endregion
-
-                ShowMsg("检查完毕！");
-                GlobalVariable.UploadType.Count = InspectHelper.ExcelDt.Rows.Count - 1;
-
-                #region 调整目录结构
-                DirectoryInfo modelDirectory = null;
-
-                //1.模型文件上传类型
-                if (GlobalVariable.UploadType.Type == UploadTypeEnum.Model)
-                {
-                    ShowMsg("上传模型......");
-                    //检查文件上传
-                    if (!CheckAuth(strPath + @"\" + DirectoryAction._svjFolderName, GlobalVariable.UploadType.Type))
-                    {
-                        uploading = false;
-                        return;
-                    }
-
-                    //调整目录结构
-                    if (AppConfig.ResetDirectoryStruct)
-                    {
-                        ShowMsg("调整目录结构......");
-                        modelDirectory = DirectoryAction.ResetModelDirectoryStruct(strPath);
-                    }
-                    else
-                    {
-                        modelDirectory = directory;
-                    }
-
-                }
-                //贴图文件上传类型
-                else if (GlobalVariable.UploadType.Type == UploadTypeEnum.Map)
-                {
-                    ShowMsg("上传贴图......");
-                    //检查文件上传
-                    if (!CheckAuth(strPath + @"\" + DirectoryAction._svjFolderName, GlobalVariable.UploadType.Type))
-                    {
-                        uploading = false;
-                        return;
-                    }
-
-
-                    //调整目录结构
-                    if (InspectHelper.ExcelDt.Columns.Contains("XML文件"))
-                    {
-                        modelDirectory = DirectoryAction.ResetXMLDirectoryStruct(strPath);
-                    }
-                    else
-                    {
-                        modelDirectory = DirectoryAction.ResetMapsDirectoryStruct(strPath);
-                    }
-                }
-                //3.上传MAX
-                else if (GlobalVariable.UploadType.Type == UploadTypeEnum.MAX)
-                {
-                    GlobalVariable.UploadType.Count = 1;
-                    ShowMsg("上传MAX文件......");
-                    //检查文件上传
-                    if (!CheckAuth(strPath, GlobalVariable.UploadType.Type))
-                    {
-                        uploading = false;
-                        return;
-                    }
-                }
-                else
-                {
-                    ShowMsgWindow(MsgType.error, "请选择正确的贴图目录后重试！");
-                    uploading = false;
-                    return;
-                }
-                #endregion
-
-                if (modelDirectory != null || GlobalVariable.UploadType.Type == UploadTypeEnum.MAX)
-                {
-                    object parapms = GlobalVariable.UploadType.Type == UploadTypeEnum.MAX ? strPath : modelDirectory.FullName;
-
-                    //注册委托执行,根据不同类型进行方法调用                   
-                    if (GlobalVariable.UploadType.Type == UploadTypeEnum.MAX)
-                        UploadFileFuction = UpLoadMaxZipFile;
-                    else
-                        UploadFileFuction = UpLoadFile;
-
-                    //验证用户次数
-                    switch (GlobalVariable.UserType)
-                    {
-                        case UserTypeEnum.Authority:
-                            if (GlobalVariable.UploadType.Check())//检查配额
-                            {
-                                //空间可以用，开启线程
-                                Invoke(new Action(delegate
-                                {
-                                    this.BtnStart.Enabled = false;
-                                    this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
-                                    this.BtnStop.Enabled = true;
-                                    this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
-                                }));
-
-                                thread = new Thread(new ParameterizedThreadStart(UploadFileFuction));
-                                thread.IsBackground = true;
-                                thread.Start(parapms);
-                            }
-                            else
-                            {
-                                uploading = false;
-                                //空间不够
-                                switch (GlobalVariable.UploadType.Type)
-                                {
-                                    case UploadTypeEnum.Map:
-                                        ShowMsgWindow(MsgType.error, "剩余上传贴图次数不够,请充值.");
-                                        break;
-                                    case UploadTypeEnum.Model:
-                                    case UploadTypeEnum.MAX:
-                                        ShowMsgWindow(MsgType.error, "剩余上传模型次数不够,请充值.");
-                                        break;
-                                }
-                            }
-                            break;
-                        case UserTypeEnum.Factory:
-                            //空间可以用，开启线程
-                            Invoke(new Action(delegate
-                            {
-                                this.BtnStart.Enabled = false;
-                                this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_off;
-                                this.BtnStop.Enabled = true;
-                                this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_visited;
-                            }));
-
-                            thread = new Thread(new ParameterizedThreadStart(UploadFileFuction));
-                            thread.IsBackground = true;
-                            thread.Start(parapms);
-
-                            break;
-                    }
-
-                    
-
-                }
-                else
-                {
-                    uploading = false;
-                    ShowMsgWindow(MsgType.error, "调整目录结构出现问题，请检查后重试！");
-                }
-            });
-        }
-
-        private List<string> CheckFile(string path)
-        {
-            List<string> result = new List<string>();
-            //检查文件是否安全
-            List<FileInfo> filelist = FileAction.ListFiles(new DirectoryInfo(path));
-            if (filelist != null&&filelist.Count>0)
-            {
-                for (int i = 0; i < filelist.Count; i++)
-                {
-                    var fileinfo = filelist[i];
-                    if (!AppConfig.ContainExtensionNmae.Contains(fileinfo.Extension.ToLower()))
-                    {
-                        if (fileinfo.FullName.Length > 60)
-                        {
-                            result.Add($"存在不安全文件：{fileinfo.FullName.Substring(0, 30) + "..." + fileinfo.FullName.Substring(fileinfo.FullName.Length - 30, 30)}");
-                        }
-                        else
-                        {
-                            result.Add($"存在不安全文件：{fileinfo.FullName}");
-                        }
-                    }
-                }
-            }
-            return result;
-        }
-
-        private void BtnStop_Click(object sender, EventArgs e)
-        {
-            this.BtnStart.Enabled = true;
-            this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_visited ;
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UploadWindow));
+            LayeredSkin.DirectUI.DuiLabel duiLabel1 = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat1 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel duiLabel2 = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat2 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel duiLabel3 = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat3 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel duiLabel4 = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat4 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel FloatBar = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat5 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiTextBox TxtPath = new LayeredSkin.DirectUI.DuiTextBox();
+            LayeredSkin.DirectUI.DuiComboBox resource = new LayeredSkin.DirectUI.DuiComboBox();
+            System.Drawing.StringFormat stringFormat6 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel LblModelType = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat7 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiTextBox TxtTarget = new LayeredSkin.DirectUI.DuiTextBox();
+            LayeredSkin.DirectUI.DuiTextBox TxtSource = new LayeredSkin.DirectUI.DuiTextBox();
+            LayeredSkin.DirectUI.DuiPictureBox MinLogo = new LayeredSkin.DirectUI.DuiPictureBox();
+            LayeredSkin.DirectUI.DuiLabel UserName = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat8 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel ChangeUser = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat9 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel Update = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat10 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel Setting = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat11 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiLabel AboutForm = new LayeredSkin.DirectUI.DuiLabel();
+            System.Drawing.StringFormat stringFormat12 = new System.Drawing.StringFormat();
+            LayeredSkin.DirectUI.DuiPictureBox NewPng = new LayeredSkin.DirectUI.DuiPictureBox();
+            this.filedialog = new System.Windows.Forms.FolderBrowserDialog();
+            this.skinLabel1 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredTabControl1 = new LayeredSkin.Controls.LayeredTabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.layeredPanel1 = new LayeredSkin.Controls.LayeredPanel();
+            this.ListBox1 = new LayeredSkin.Controls.LayeredListBox();
+            this.layeredLabel9 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredLabel7 = new LayeredSkin.Controls.LayeredLabel();
+            this.ProgressBaseControl = new LayeredSkin.Controls.LayeredBaseControl();
+            this.lbcFolderPath = new LayeredSkin.Controls.LayeredBaseControl();
+            this.BtnStop = new LayeredSkin.Controls.LayeredButton();
+            this.BtnStart = new LayeredSkin.Controls.LayeredButton();
+            this.lbtnSelectMaterialPath = new LayeredSkin.Controls.LayeredButton();
+            this.layeredLabel3 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredLabel2 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredLabel1 = new LayeredSkin.Controls.LayeredLabel();
+            this.ProgressBar1 = new LayeredSkin.Controls.LayeredTrackBar();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.layeredPanel2 = new LayeredSkin.Controls.LayeredPanel();
+            this.layeredLabel6 = new LayeredSkin.Controls.LayeredLabel();
+            this.BtnExcel = new LayeredSkin.Controls.LayeredButton();
+            this.layeredBaseControl5 = new LayeredSkin.Controls.LayeredBaseControl();
+            this.layeredLabel8 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredBaseControl3 = new LayeredSkin.Controls.LayeredBaseControl();
+            this.layeredBaseControl2 = new LayeredSkin.Controls.LayeredBaseControl();
+            this.layeredButton3 = new LayeredSkin.Controls.LayeredButton();
+            this.layeredButton2 = new LayeredSkin.Controls.LayeredButton();
+            this.layeredLabel5 = new LayeredSkin.Controls.LayeredLabel();
+            this.layeredLabel4 = new LayeredSkin.Controls.LayeredLabel();
+            this.TitlePanel = new LayeredSkin.Controls.LayeredPanel();
+            this.BtnBack = new LayeredSkin.Controls.LayeredButton();
+            this.MenuControl = new LayeredSkin.Controls.LayeredBaseControl();
+            this.BtnClose = new LayeredSkin.Controls.LayeredButton();
+            this.BtnMini = new LayeredSkin.Controls.LayeredButton();
+            this.IconControl = new System.Windows.Forms.NotifyIcon(this.components);
+            // Mono's NotifyIcon does not add itself to the container; once in it, the icon leaves the tray when the window is disposed.
+            this.components.Add(this.IconControl);
+            this.MenuItem = new LayeredSkin.Controls.LayeredListBox();
+            this.layeredTabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.layeredPanel1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.layeredPanel2.SuspendLayout();
+            this.TitlePanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // filedialog
+            // 
+            this.filedialog.Description = "请选择文件路径";
+            // 
+            // skinLabel1
+            // 
+            this.skinLabel1.AutoSize = true;
+            this.skinLabel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.skinLabel1.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.skinLabel1.Borders.BottomWidth = 1;
+            this.skinLabel1.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.skinLabel1.Borders.LeftWidth = 1;
+            this.skinLabel1.Borders.RightColor = System.Drawing.Color.Empty;
+            this.skinLabel1.Borders.RightWidth = 1;
+            this.skinLabel1.Borders.TopColor = System.Drawing.Color.Empty;
+            this.skinLabel1.Borders.TopWidth = 1;
+            this.skinLabel1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("skinLabel1.Canvas")));
+            this.skinLabel1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.skinLabel1.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.skinLabel1.HaloSize = 5;
+            this.skinLabel1.Location = new System.Drawing.Point(80, 31);
+            this.skinLabel1.Name = "skinLabel1";
+            this.skinLabel1.Size = new System.Drawing.Size(521, 13);
+            this.skinLabel1.TabIndex = 0;
+            this.skinLabel1.Text = "温馨提示:选择路径应该为(SVJ)文件夹的上级目录，必须包含(SVJ)目录，贴图无需(3AR)目录   " +
+    "";
+            // 
+            // layeredTabControl1
+            // 
+            this.layeredTabControl1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredTabControl1.Borders.BottomColor = System.Drawing.Color.Transparent;
+            this.layeredTabControl1.Borders.BottomWidth = 1;
+            this.layeredTabControl1.Borders.LeftColor = System.Drawing.Color.Transparent;
+            this.layeredTabControl1.Borders.LeftWidth = 1;
+            this.layeredTabControl1.Borders.RightColor = System.Drawing.Color.Transparent;
+            this.layeredTabControl1.Borders.RightWidth = 1;
+            this.layeredTabControl1.Borders.TopColor = System.Drawing.Color.Transparent;
+            this.layeredTabControl1.Borders.TopWidth = 1;
+            this.layeredTabControl1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredTabControl1.Canvas")));
+            this.layeredTabControl1.Controls.Add(this.tabPage1);
+            this.layeredTabControl1.Controls.Add(this.tabPage2);
+            this.layeredTabControl1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.layeredTabControl1.HoverBackColors = new System.Drawing.Color[] {
+        System.Drawing.Color.White,
+        System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))))};
+            this.layeredTabControl1.ItemBackgroundImage = global::_evvaRen.Properties.Resources.updateimg2;
+            this.layeredTabControl1.ItemBackgroundImageHover = null;
+            this.layeredTabControl1.ItemBackgroundImageSelected = global::_evvaRen.Properties.Resources.updateimg1;
+            this.layeredTabControl1.ItemSize = new System.Drawing.Size(96, 30);
+            this.layeredTabControl1.Location = new System.Drawing.Point(18, 66);
+            this.layeredTabControl1.Name = "layeredTabControl1";
+            this.layeredTabControl1.NormalBackColors = new System.Drawing.Color[] {
+        System.Drawing.Color.White,
+        System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))))};
+            this.layeredTabControl1.SelectedBackColors = new System.Drawing.Color[] {
+        System.Drawing.Color.White,
+        System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))))};
+            this.layeredTabControl1.SelectedIndex = 0;
+            this.layeredTabControl1.Size = new System.Drawing.Size(681, 402);
+            this.layeredTabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.layeredTabControl1.TabIndex = 4;
+            this.layeredTabControl1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.BackColor = System.Drawing.Color.Transparent;
+            this.tabPage1.Controls.Add(this.layeredPanel1);
+            this.tabPage1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tabPage1.Location = new System.Drawing.Point(0, 30);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(681, 372);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "素材上传";
+            // 
+            // layeredPanel1
+            // 
+            this.layeredPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredPanel1.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredPanel1.Borders.BottomWidth = 1;
+            this.layeredPanel1.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredPanel1.Borders.LeftWidth = 1;
+            this.layeredPanel1.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredPanel1.Borders.RightWidth = 1;
+            this.layeredPanel1.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredPanel1.Borders.TopWidth = 1;
+            this.layeredPanel1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredPanel1.Canvas")));
+            this.layeredPanel1.Controls.Add(this.ListBox1);
+            this.layeredPanel1.Controls.Add(this.layeredLabel9);
+            this.layeredPanel1.Controls.Add(this.layeredLabel7);
+            this.layeredPanel1.Controls.Add(this.ProgressBaseControl);
+            this.layeredPanel1.Controls.Add(this.lbcFolderPath);
+            this.layeredPanel1.Controls.Add(this.BtnStop);
+            this.layeredPanel1.Controls.Add(this.BtnStart);
+            this.layeredPanel1.Controls.Add(this.lbtnSelectMaterialPath);
+            this.layeredPanel1.Controls.Add(this.layeredLabel3);
+            this.layeredPanel1.Controls.Add(this.layeredLabel2);
+            this.layeredPanel1.Controls.Add(this.layeredLabel1);
+            this.layeredPanel1.Controls.Add(this.ProgressBar1);
+            this.layeredPanel1.Controls.Add(this.skinLabel1);
+            this.layeredPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.layeredPanel1.Location = new System.Drawing.Point(3, 3);
+            this.layeredPanel1.Name = "layeredPanel1";
+            this.layeredPanel1.Size = new System.Drawing.Size(675, 366);
+            this.layeredPanel1.TabIndex = 7;
+            // 
+            // ListBox1
+            // 
+            this.ListBox1.AutoFocus = false;
+            this.ListBox1.BackColor = System.Drawing.Color.Transparent;
+            this.ListBox1.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.ListBox1.Borders.BottomWidth = 1;
+            this.ListBox1.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.ListBox1.Borders.LeftWidth = 1;
+            this.ListBox1.Borders.RightColor = System.Drawing.Color.Empty;
+            this.ListBox1.Borders.RightWidth = 1;
+            this.ListBox1.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.ListBox1.Borders.TopWidth = 1;
+            this.ListBox1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("ListBox1.Canvas")));
+            this.ListBox1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ListBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ListBox1.EnabledMouseWheel = true;
+            this.ListBox1.ItemSize = new System.Drawing.Size(100, 100);
+            this.ListBox1.ListTop = 0;
+            this.ListBox1.Location = new System.Drawing.Point(0, 247);
+            this.ListBox1.Name = "ListBox1";
+            this.ListBox1.Orientation = LayeredSkin.Controls.ListOrientation.Vertical;
+            this.ListBox1.RollSize = 10;
+            this.ListBox1.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.ListBox1.ScrollBarColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ListBox1.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ListBox1.ScrollBarWidth = 10;
+            this.ListBox1.ShowScrollBar = true;
+            this.ListBox1.Size = new System.Drawing.Size(675, 119);
+            this.ListBox1.SmoothScroll = false;
+            this.ListBox1.TabIndex = 21;
+            this.ListBox1.Ulmul = false;
+            this.ListBox1.Value = 0D;
+            // 
+            // layeredLabel9
+            // 
+            this.layeredLabel9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel9.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel9.Borders.BottomWidth = 1;
+            this.layeredLabel9.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel9.Borders.LeftWidth = 1;
+            this.layeredLabel9.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel9.Borders.RightWidth = 1;
+            this.layeredLabel9.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel9.Borders.TopWidth = 1;
+            this.layeredLabel9.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel9.Canvas")));
+            duiLabel1.AutoSize = false;
+            duiLabel1.BackColor = System.Drawing.Color.Transparent;
+            duiLabel1.BackgroundImage = null;
+            duiLabel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            duiLabel1.BackgroundRender = null;
+            duiLabel1.BitmapCache = false;
+            duiLabel1.BorderPath = null;
+            duiLabel1.BorderRender = null;
+            duiLabel1.Borders.BottomColor = System.Drawing.Color.Empty;
+            duiLabel1.Borders.BottomWidth = 1;
+            duiLabel1.Borders.LeftColor = System.Drawing.Color.Empty;
+            duiLabel1.Borders.LeftWidth = 1;
+            duiLabel1.Borders.RightColor = System.Drawing.Color.Empty;
+            duiLabel1.Borders.RightWidth = 1;
+            duiLabel1.Borders.TopColor = System.Drawing.Color.Empty;
+            duiLabel1.Borders.TopWidth = 1;
+            duiLabel1.CanFocus = true;
+            duiLabel1.ClientRectangle = new System.Drawing.Rectangle(96, 3, 30, 10);
+            duiLabel1.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            duiLabel1.Cursor = System.Windows.Forms.Cursors.Default;
+            duiLabel1.Dock = System.Windows.Forms.DockStyle.None;
+            duiLabel1.Enabled = true;
+            duiLabel1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            duiLabel1.ForeColor = System.Drawing.Color.Red;
+            duiLabel1.Height = 10;
+            duiLabel1.IsMoveParentPaint = true;
+            duiLabel1.Left = 96;
+            duiLabel1.Location = new System.Drawing.Point(96, 3);
+            duiLabel1.Margin = new System.Windows.Forms.Padding(0);
+            duiLabel1.Name = null;
+            duiLabel1.ParentInvalidate = true;
+            duiLabel1.ShowBorder = true;
+            duiLabel1.Size = new System.Drawing.Size(30, 10);
+            stringFormat1.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat1.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat1.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat1.Trimming = System.Drawing.StringTrimming.Character;
+            duiLabel1.StringFormat = stringFormat1;
+            duiLabel1.SuspendInvalidate = false;
+            duiLabel1.Tag = null;
+            duiLabel1.Text = "0";
+            duiLabel1.TextPadding = 0;
+            duiLabel1.Top = 3;
+            duiLabel1.Visible = true;
+            duiLabel1.Width = 30;
+            duiLabel2.AutoSize = false;
+            duiLabel2.BackColor = System.Drawing.Color.Transparent;
+            duiLabel2.BackgroundImage = null;
+            duiLabel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            duiLabel2.BackgroundRender = null;
+            duiLabel2.BitmapCache = false;
+            duiLabel2.BorderPath = null;
+            duiLabel2.BorderRender = null;
+            duiLabel2.Borders.BottomColor = System.Drawing.Color.Empty;
+            duiLabel2.Borders.BottomWidth = 1;
+            duiLabel2.Borders.LeftColor = System.Drawing.Color.Empty;
+            duiLabel2.Borders.LeftWidth = 1;
+            duiLabel2.Borders.RightColor = System.Drawing.Color.Empty;
+            duiLabel2.Borders.RightWidth = 1;
+            duiLabel2.Borders.TopColor = System.Drawing.Color.Empty;
+            duiLabel2.Borders.TopWidth = 1;
+            duiLabel2.CanFocus = true;
+            duiLabel2.ClientRectangle = new System.Drawing.Rectangle(130, 3, 30, 15);
+            duiLabel2.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            duiLabel2.Cursor = System.Windows.Forms.Cursors.Default;
+            duiLabel2.Dock = System.Windows.Forms.DockStyle.None;
+            duiLabel2.Enabled = true;
+            duiLabel2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            duiLabel2.ForeColor = System.Drawing.SystemColors.Highlight;
+            duiLabel2.Height = 15;
+            duiLabel2.IsMoveParentPaint = true;
+            duiLabel2.Left = 130;
+            duiLabel2.Location = new System.Drawing.Point(130, 3);
+            duiLabel2.Margin = new System.Windows.Forms.Padding(0);
+            duiLabel2.Name = null;
+            duiLabel2.ParentInvalidate = true;
+            duiLabel2.ShowBorder = true;
+            duiLabel2.Size = new System.Drawing.Size(30, 15);
+            stringFormat2.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat2.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat2.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat2.Trimming = System.Drawing.StringTrimming.Character;
+            duiLabel2.StringFormat = stringFormat2;
+            duiLabel2.SuspendInvalidate = false;
+            duiLabel2.Tag = null;
+            duiLabel2.Text = "购买";
+            duiLabel2.TextPadding = 0;
+            duiLabel2.Top = 3;
+            duiLabel2.Visible = true;
+            duiLabel2.Width = 30;
+            this.layeredLabel9.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            duiLabel1,
+            duiLabel2});
+            this.layeredLabel9.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredLabel9.HaloSize = 5;
+            this.layeredLabel9.Location = new System.Drawing.Point(244, 203);
+            this.layeredLabel9.Name = "layeredLabel9";
+            this.layeredLabel9.Size = new System.Drawing.Size(160, 19);
+            this.layeredLabel9.TabIndex = 19;
+            this.layeredLabel9.Text = "剩余上传贴图数：";
+            this.layeredLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // layeredLabel7
+            // 
+            this.layeredLabel7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel7.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel7.Borders.BottomWidth = 1;
+            this.layeredLabel7.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel7.Borders.LeftWidth = 1;
+            this.layeredLabel7.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel7.Borders.RightWidth = 1;
+            this.layeredLabel7.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel7.Borders.TopWidth = 1;
+            this.layeredLabel7.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel7.Canvas")));
+            duiLabel3.AutoSize = false;
+            duiLabel3.BackColor = System.Drawing.Color.Transparent;
+            duiLabel3.BackgroundImage = null;
+            duiLabel3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            duiLabel3.BackgroundRender = null;
+            duiLabel3.BitmapCache = false;
+            duiLabel3.BorderPath = null;
+            duiLabel3.BorderRender = null;
+            duiLabel3.Borders.BottomColor = System.Drawing.Color.Empty;
+            duiLabel3.Borders.BottomWidth = 1;
+            duiLabel3.Borders.LeftColor = System.Drawing.Color.Empty;
+            duiLabel3.Borders.LeftWidth = 1;
+            duiLabel3.Borders.RightColor = System.Drawing.Color.Empty;
+            duiLabel3.Borders.RightWidth = 1;
+            duiLabel3.Borders.TopColor = System.Drawing.Color.Empty;
+            duiLabel3.Borders.TopWidth = 1;
+            duiLabel3.CanFocus = true;
+            duiLabel3.ClientRectangle = new System.Drawing.Rectangle(96, 3, 30, 10);
+            duiLabel3.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            duiLabel3.Cursor = System.Windows.Forms.Cursors.Default;
+            duiLabel3.Dock = System.Windows.Forms.DockStyle.None;
+            duiLabel3.Enabled = true;
+            duiLabel3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            duiLabel3.ForeColor = System.Drawing.Color.Red;
+            duiLabel3.Height = 10;
+            duiLabel3.IsMoveParentPaint = true;
+            duiLabel3.Left = 96;
+            duiLabel3.Location = new System.Drawing.Point(96, 3);
+            duiLabel3.Margin = new System.Windows.Forms.Padding(0);
+            duiLabel3.Name = null;
+            duiLabel3.ParentInvalidate = true;
+            duiLabel3.ShowBorder = true;
+            duiLabel3.Size = new System.Drawing.Size(30, 10);
+            stringFormat3.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat3.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat3.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat3.Trimming = System.Drawing.StringTrimming.Character;
+            duiLabel3.StringFormat = stringFormat3;
+            duiLabel3.SuspendInvalidate = false;
+            duiLabel3.Tag = null;
+            duiLabel3.Text = "0";
+            duiLabel3.TextPadding = 0;
+            duiLabel3.Top = 3;
+            duiLabel3.Visible = true;
+            duiLabel3.Width = 30;
+            duiLabel4.AutoSize = false;
+            duiLabel4.BackColor = System.Drawing.Color.Transparent;
+            duiLabel4.BackgroundImage = null;
+            duiLabel4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            duiLabel4.BackgroundRender = null;
+            duiLabel4.BitmapCache = false;
+            duiLabel4.BorderPath = null;
+            duiLabel4.BorderRender = null;
+            duiLabel4.Borders.BottomColor = System.Drawing.Color.Empty;
+            duiLabel4.Borders.BottomWidth = 1;
+            duiLabel4.Borders.LeftColor = System.Drawing.Color.Empty;
+            duiLabel4.Borders.LeftWidth = 1;
+            duiLabel4.Borders.RightColor = System.Drawing.Color.Empty;
+            duiLabel4.Borders.RightWidth = 1;
+            duiLabel4.Borders.TopColor = System.Drawing.Color.Empty;
+            duiLabel4.Borders.TopWidth = 1;
+            duiLabel4.CanFocus = true;
+            duiLabel4.ClientRectangle = new System.Drawing.Rectangle(130, 3, 30, 15);
+            duiLabel4.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            duiLabel4.Cursor = System.Windows.Forms.Cursors.Default;
+            duiLabel4.Dock = System.Windows.Forms.DockStyle.None;
+            duiLabel4.Enabled = true;
+            duiLabel4.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            duiLabel4.ForeColor = System.Drawing.SystemColors.Highlight;
+            duiLabel4.Height = 15;
+            duiLabel4.IsMoveParentPaint = true;
+            duiLabel4.Left = 130;
+            duiLabel4.Location = new System.Drawing.Point(130, 3);
+            duiLabel4.Margin = new System.Windows.Forms.Padding(0);
+            duiLabel4.Name = null;
+            duiLabel4.ParentInvalidate = true;
+            duiLabel4.ShowBorder = true;
+            duiLabel4.Size = new System.Drawing.Size(30, 15);
+            stringFormat4.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat4.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat4.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat4.Trimming = System.Drawing.StringTrimming.Character;
+            duiLabel4.StringFormat = stringFormat4;
+            duiLabel4.SuspendInvalidate = false;
+            duiLabel4.Tag = null;
+            duiLabel4.Text = "购买";
+            duiLabel4.TextPadding = 0;
+            duiLabel4.Top = 3;
+            duiLabel4.Visible = true;
+            duiLabel4.Width = 30;
+            this.layeredLabel7.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            duiLabel3,
+            duiLabel4});
+            this.layeredLabel7.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredLabel7.HaloSize = 5;
+            this.layeredLabel7.Location = new System.Drawing.Point(78, 203);
+            this.layeredLabel7.Name = "layeredLabel7";
+            this.layeredLabel7.Size = new System.Drawing.Size(160, 19);
+            this.layeredLabel7.TabIndex = 18;
+            this.layeredLabel7.Text = "剩余上传模型数：";
+            this.layeredLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // ProgressBaseControl
+            // 
+            this.ProgressBaseControl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ProgressBaseControl.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.ProgressBaseControl.Borders.BottomWidth = 1;
+            this.ProgressBaseControl.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.ProgressBaseControl.Borders.LeftWidth = 1;
+            this.ProgressBaseControl.Borders.RightColor = System.Drawing.Color.Empty;
+            this.ProgressBaseControl.Borders.RightWidth = 1;
+            this.ProgressBaseControl.Borders.TopColor = System.Drawing.Color.Empty;
+            this.ProgressBaseControl.Borders.TopWidth = 1;
+            this.ProgressBaseControl.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("ProgressBaseControl.Canvas")));
+            FloatBar.AutoSize = false;
+            FloatBar.BackColor = System.Drawing.Color.Transparent;
+            FloatBar.BackgroundImage = global::_evvaRen.Properties.Resources.sr_now;
+            FloatBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            FloatBar.BackgroundRender = null;
+            FloatBar.BitmapCache = false;
+            FloatBar.BorderPath = null;
+            FloatBar.BorderRender = null;
+            FloatBar.Borders.BottomColor = System.Drawing.Color.Empty;
+            FloatBar.Borders.BottomWidth = 0;
+            FloatBar.Borders.LeftColor = System.Drawing.Color.Empty;
+            FloatBar.Borders.LeftWidth = 0;
+            FloatBar.Borders.RightColor = System.Drawing.Color.Empty;
+            FloatBar.Borders.RightWidth = 0;
+            FloatBar.Borders.TopColor = System.Drawing.Color.Empty;
+            FloatBar.Borders.TopWidth = 0;
+            FloatBar.CanFocus = true;
+            FloatBar.ClientRectangle = new System.Drawing.Rectangle(1, 1, 40, 25);
+            FloatBar.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            FloatBar.Cursor = System.Windows.Forms.Cursors.Default;
+            FloatBar.Dock = System.Windows.Forms.DockStyle.None;
+            FloatBar.Enabled = true;
+            FloatBar.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            FloatBar.ForeColor = System.Drawing.SystemColors.ControlText;
+            FloatBar.Height = 25;
+            FloatBar.IsMoveParentPaint = false;
+            FloatBar.Left = 1;
+            FloatBar.Location = new System.Drawing.Point(1, 1);
+            FloatBar.Margin = new System.Windows.Forms.Padding(0);
+            FloatBar.Name = "FloatBar";
+            FloatBar.ParentInvalidate = true;
+            FloatBar.ShowBorder = true;
+            FloatBar.Size = new System.Drawing.Size(40, 25);
+            stringFormat5.Alignment = System.Drawing.StringAlignment.Center;
+            stringFormat5.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat5.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat5.Trimming = System.Drawing.StringTrimming.Character;
+            FloatBar.StringFormat = stringFormat5;
+            FloatBar.SuspendInvalidate = false;
+            FloatBar.Tag = null;
+            FloatBar.Text = "0%";
+            FloatBar.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            FloatBar.TextPadding = 0;
+            FloatBar.Top = 1;
+            FloatBar.Visible = true;
+            FloatBar.Width = 40;
+            this.ProgressBaseControl.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            FloatBar});
+            this.ProgressBaseControl.Location = new System.Drawing.Point(63, 93);
+            this.ProgressBaseControl.Name = "ProgressBaseControl";
+            this.ProgressBaseControl.Size = new System.Drawing.Size(40, 23);
+            this.ProgressBaseControl.TabIndex = 16;
+            this.ProgressBaseControl.Visible = false;
+            // 
+            // lbcFolderPath
+            // 
+            this.lbcFolderPath.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.lbcFolderPath.Borders.BottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.lbcFolderPath.Borders.BottomWidth = 1;
+            this.lbcFolderPath.Borders.LeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.lbcFolderPath.Borders.LeftWidth = 1;
+            this.lbcFolderPath.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.lbcFolderPath.Borders.RightWidth = 1;
+            this.lbcFolderPath.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.lbcFolderPath.Borders.TopWidth = 1;
+            this.lbcFolderPath.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("lbcFolderPath.Canvas")));
+            TxtPath.AutoHeight = false;
+            TxtPath.AutoSize = false;
+            TxtPath.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtPath.BackgroundImage = null;
+            TxtPath.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            TxtPath.BackgroundRender = null;
+            TxtPath.BitmapCache = false;
+            TxtPath.BorderPath = null;
+            TxtPath.BorderRender = null;
+            TxtPath.Borders.BottomColor = System.Drawing.Color.Empty;
+            TxtPath.Borders.BottomWidth = 1;
+            TxtPath.Borders.LeftColor = System.Drawing.Color.Empty;
+            TxtPath.Borders.LeftWidth = 1;
+            TxtPath.Borders.RightColor = System.Drawing.Color.Empty;
+            TxtPath.Borders.RightWidth = 1;
+            TxtPath.Borders.TopColor = System.Drawing.Color.Empty;
+            TxtPath.Borders.TopWidth = 1;
+            TxtPath.CanFocus = true;
+            TxtPath.CaretColor = System.Drawing.SystemColors.ControlText;
+            TxtPath.CaretIndex = 0;
+            TxtPath.ClientRectangle = new System.Drawing.Rectangle(0, 8, 460, 16);
+            TxtPath.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            TxtPath.Cursor = System.Windows.Forms.Cursors.IBeam;
+            TxtPath.Dock = System.Windows.Forms.DockStyle.None;
+            TxtPath.Enabled = true;
+            TxtPath.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            TxtPath.ForeColor = System.Drawing.SystemColors.ControlText;
+            TxtPath.Height = 16;
+            TxtPath.IsInsert = true;
+            TxtPath.IsMoveParentPaint = true;
+            TxtPath.Left = 0;
+            TxtPath.Location = new System.Drawing.Point(0, 8);
+            TxtPath.Margin = new System.Windows.Forms.Padding(0);
+            TxtPath.Multiline = false;
+            TxtPath.Name = "TxtPath";
+            TxtPath.ParentInvalidate = true;
+            TxtPath.ReadOnly = false;
+            TxtPath.RollSize = 12;
+            TxtPath.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtPath.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            TxtPath.ScrollBarNormalColor = System.Drawing.Color.Gray;
+            TxtPath.ScrollBarPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+            TxtPath.SelectionBackColor = System.Drawing.Color.Gray;
+            TxtPath.SelectionColor = System.Drawing.Color.Red;
+            TxtPath.SelectionLength = 0;
+            TxtPath.SelectionStart = 0;
+            TxtPath.ShowBorder = true;
+            TxtPath.ShowScrollBar = true;
+            TxtPath.Size = new System.Drawing.Size(460, 16);
+            TxtPath.SuspendInvalidate = false;
+            TxtPath.Tag = null;
+            TxtPath.Text = "";
+            TxtPath.TextRenderMode = System.Drawing.Text.TextRenderingHint.SystemDefault;
+            TxtPath.Top = 8;
+            TxtPath.Visible = true;
+            TxtPath.Width = 460;
+            this.lbcFolderPath.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            TxtPath});
+            this.lbcFolderPath.Location = new System.Drawing.Point(80, 58);
+            this.lbcFolderPath.Name = "lbcFolderPath";
+            this.lbcFolderPath.Size = new System.Drawing.Size(460, 32);
+            this.lbcFolderPath.TabIndex = 17;
+            this.lbcFolderPath.MouseLeave += new System.EventHandler(this.BaseControl_MouseLeave);
+            this.lbcFolderPath.MouseHover += new System.EventHandler(this.BaseControl_MouseHover);
+            // 
+            // BtnStop
+            // 
+            this.BtnStop.AdaptImage = true;
+            this.BtnStop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnStop.BaseColor = System.Drawing.Color.Transparent;
+            this.BtnStop.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnStop.Borders.BottomWidth = 1;
+            this.BtnStop.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnStop.Borders.LeftWidth = 1;
+            this.BtnStop.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnStop.Borders.RightWidth = 1;
+            this.BtnStop.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnStop.Borders.TopWidth = 1;
+            this.BtnStop.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnStop.Canvas")));
+            this.BtnStop.ControlState = LayeredSkin.Controls.ControlStates.Normal;
             this.BtnStop.Enabled = false;
+            this.BtnStop.HaloColor = System.Drawing.Color.White;
+            this.BtnStop.HaloSize = 5;
+            this.BtnStop.HoverImage = global::_evvaRen.Properties.Resources.stop_hover;
+            this.BtnStop.IsPureColor = false;
+            this.BtnStop.Location = new System.Drawing.Point(246, 152);
+            this.BtnStop.Name = "BtnStop";
             this.BtnStop.NormalImage = global::_evvaRen.Properties.Resources.stop_off;
-
-            //防止重复上传
-            ProcessTimer.Enabled = false;
-            uploading = false;
-            thread.Abort();
-        }
-
-        private void MenuControl_MouseHover(object sender, EventArgs e)
-        {
-            this.MenuItem.Height = 181;
-        }
-
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (e.X < 515 || e.X > 636 || e.Y > 228 || e.Y < 9)
-            {
-                this.MenuItem.Height = 0;
-            }
-        }
-
-        private void BtnBack_Click(object sender, EventArgs e)
-        {
-            if (uploading)
-            {
-                ShowMsgWindow(MsgType.warning, "文件上传中，请勿返回");
-                return;
-            }
-
-            this.Close();
-            new MainForm()
-            {
-                Location = this.Location
-            }.Show();
-            
-        }
-
-        private void BtnMin_Click(object sender, EventArgs e)
-        {
-            this.Hide();
-            IconControl.Visible = true;
-        }
-
-        private void BtnClose_Click(object sender, EventArgs e)
-        {
-
-            if (uploading)
-            {
-                ShowMsgWindow(MsgType.warning, "文件上传中，请勿关闭");
-                return;
-            }
-
-            this.Close();
-            new MainForm()
-            {
-                Location = this.Location
-            }.Show();
-        }
-
-        private void BaseControl_MouseHover(object sender, EventArgs e)
-        {
-            LayeredBaseControl el = (LayeredBaseControl)sender;
-            el.Borders.TopColor = ColorTranslator.FromHtml("#1890ff");
-            el.Borders.BottomColor = ColorTranslator.FromHtml("#1890ff");
-            el.Borders.LeftColor = ColorTranslator.FromHtml("#1890ff");
-            el.Borders.RightColor = ColorTranslator.FromHtml("#1890ff");
-        }
-
-        private void BaseControl_MouseLeave(object sender, EventArgs e)
-        {
-            LayeredBaseControl el = (LayeredBaseControl)sender;
-            el.Borders.TopColor = ColorTranslator.FromHtml("#d1d1d1");
-            el.Borders.BottomColor = ColorTranslator.FromHtml("#d1d1d1");
-            el.Borders.LeftColor = ColorTranslator.FromHtml("#d1d1d1");
-            el.Borders.RightColor = ColorTranslator.FromHtml("#d1d1d1");
-        }
-
-        private void IconControl_Click(object sender, EventArgs e)
-        {
-            this.Show();
-        }
-
-        public void ShowColorMsg(string msg,Color? color=null)
-        {
-            // Called from the upload task too: the list belongs to the UI thread.
-            if (InvokeRequired)
-            {
-                Invoke(new Action(() => ShowColorMsg(msg, color)));
-                return;
-            }
-            DuiLabel lbl = new DuiLabel();
-            if (color != null)
-                lbl.ForeColor = color.Value;
-            lbl.ClientRectangle = new Rectangle(0, this.ListBox1.Items.Count * 15, this.ListBox1.Width, 15);
-            lbl.Text = msg;
-            lbl.Margin = new Padding(0, 0, 0, 0);
-            this.ListBox1.Items.Add(lbl);
-            this.ListBox1.Value = this.ListBox1.Items.Count;
-
-            if (!string.IsNullOrEmpty(msg))
-            {
-                SetMainFormRemindListBox();
-            }
-        } 
-
-        public void ShowMsg(string msg)
-        {
-            // Called from the upload task too: the list belongs to the UI thread.
-            if (InvokeRequired)
-            {
-                Invoke(new Action(() => ShowMsg(msg)));
-                return;
-            }
-            DuiLabel lbl = new DuiLabel();
-            lbl.ClientRectangle = new Rectangle(0, this.ListBox1.Items.Count * 15, this.ListBox1.Width, 15);
-            lbl.Text = DateTime.Now + "   " + msg;
-            lbl.Margin = new Padding(0, 0, 0, 0);
-            this.ListBox1.Items.Add(lbl);
-            this.ListBox1.Value = this.ListBox1.Items.Count;
-
-            if (!string.IsNullOrEmpty(msg))
-            {
-                SetMainFormRemindListBox();
-            }
-        }
-
-        public void ShowMsgWindow(MsgType type,string msg)
-        {
-            // Called from the upload task too: the window must live on the UI thread to be drawn.
-            if (InvokeRequired)
-            {
-                Invoke(new Action(() => ShowMsgWindow(type, msg)));
-                return;
-            }
-            MsgForm = new MsgWindow(type, msg);
-            MsgForm.Show();
-            ShowMsg(msg);
-        }
-
-        private void ProcessTimer_Tick(object sender, EventArgs e)
-        {
-            if (FtpSocket.Filesize > 0)
-            {
-                decimal processvalue = (decimal)FtpSocket.UploadSize / FtpSocket.Filesize;
-                this.SetProgressBar((double)Math.Round(processvalue, 2));
-                if (FtpSocket.UploadSize == FtpSocket.Filesize)
-                {
-                    FtpSocket.UploadSize = 0;
-                    FtpSocket.Filesize = 0;
-                    this.SetProgressBar(0);
-                    ProcessTimer.Enabled = false;
-                }
-            }
-        }
-
-        /// <summary>
-        /// 验证用户是否上传了超大图、文件夹
-        /// 超大图1M 
-        /// 文件夹不能大于1m
-        /// </summary>
-        /// <param name="path"></param>
-        /// <returns></returns>
-        public bool CheckAuth(string path)
-        {
-            if (Directory.Exists(path))
-            {
-                if (UserAuth.UserName != "vipuser01" && UserAuth.UserName != "vipuser02" && UserAuth.UserName != "vipuser03" && UserAuth.UserName != "vipuser04" && UserAuth.UserName != "vipuser05" && UserAuth.UserName != "vipuser06")
-                {
-                    //验证一级目录
-                    DirectoryInfo onelvldirectory = new DirectoryInfo(path);
-                    //验证图片
-                    var imgfileinfos = DirectoryAction.SearchFile(path, SearchOption.AllDirectories,new string[]{"*.jpg","*.png","*.bmp"});
-                    foreach (var imgfileinfo in imgfileinfos)
-                    {      
-                        if (imgfileinfo.Length > 1048576)
-                        {
-                            if (imgfileinfo.Directory.Name.ToLower() == AppConfig.MainImgDirName.ToLower())
-                            {
-                                ShowMsg("主图" + imgfileinfo.Name + "大于150K...");
-                                return false;
-                            }
-                            ShowMsg(imgfileinfo.Name + "大于150K...");
-                            return false;
-                        }
-                        if (AppConfig.bUploadFileInbatches)
-                        {
-                            CompressImage(imgfileinfo.FullName); 
-                        }
-                    }
-
-                    //验证二级目录大小
-                    foreach (var item in onelvldirectory.GetDirectories())
-                    {
-                        //计算文件夹大小
-                        long lsDireLength = -1;
-
-                        lsDireLength = DirectoryAction.GetToDireFileSizeCount(item.FullName, SearchOption.AllDirectories, new string[] { "*.3VJ","*.jpg","*.xml", "*.png", "*.bmp" });
-
-                        string sAccount = UserAuth.UserName;
-                        if (sAccount == "largeuser01")
-                        {
-                            if (lsDireLength > 2097152)
-                            {
-                                ShowMsg("你的的文件夹[" + item.FullName + "]大小大于2M...");
-                                return false;
-                            }
-                        }
-                        else//其他会员文件夹限制1m
-                        {
-                            if (lsDireLength > 1048576)
-                            {
-                                ShowMsg("你的的文件夹[" + item.FullName + "]大小大于1M...");
-                                return false;
-                            }
-                        }
-                        
-                    }
-                }
-                return true;
-            }
-            return false;
-        }
-
-        /// <summary>
-        /// 上传文件检查验证
-        /// </summary>
-        /// <param name="path"></param>
-        /// <param name="uploadType"></param>
-        /// <returns></returns>
-        public bool CheckAuth(string path,UploadTypeEnum uploadType)
-        {
-            if (Directory.Exists(path))
-            {
-                //1.模型？
-                if (uploadType == UploadTypeEnum.Model)
-                {
-                    if (UserAuth.UserName != "vipuser01" && UserAuth.UserName != "vipuser02" && UserAuth.UserName != "vipuser03" && UserAuth.UserName != "vipuser04" && UserAuth.UserName != "vipuser05" && UserAuth.UserName != "vipuser06")
-                    {
-                        //验证一级目录
-                        DirectoryInfo onelvldirectory = new DirectoryInfo(path);
-                        //验证图片
-                        var imgfileinfos = DirectoryAction.SearchFile(path, SearchOption.AllDirectories, new string[] { "*.jpg", "*.png", "*.bmp" });
-                        foreach (var imgfileinfo in imgfileinfos)
-                        {
-                            if (imgfileinfo.Length > 1048576)
-                            {
-                                if (imgfileinfo.Directory.Name.ToLower() == AppConfig.MainImgDirName.ToLower())
-                                {
-                                    ShowMsg("主图" + imgfileinfo.Name + "大于1M...");
-                                    return false;
-                                }
-                                ShowMsg(imgfileinfo.Name + "大于1M...");
-                                return false;
-                            }
-                            if (AppConfig.bUploadFileInbatches)
-                            {
-                                CompressImage(imgfileinfo.FullName);
-                            }
-                        }
-
-                        //验证二级目录大小
-                        foreach (var item in onelvldirectory.GetDirectories())
-                        {
-                            //计算文件夹大小
-                            long lsDireLength = -1;
-
-                            lsDireLength = DirectoryAction.GetToDireFileSizeCount(item.FullName, SearchOption.AllDirectories, new string[] { "*.3VJ", "*.jpg", "*.xml", "*.png", "*.bmp", "*.svj", "*.a3d" });
-
-                            string sAccount = UserAuth.UserName;
-                            if (sAccount == "largeuser01")
-                            {
-                                if (lsDireLength > 20971520)
-                                {
-                                    ShowMsg("你的的文件夹[" + item.FullName + "]大小大于20M...");
-                                    return false;
-                                }
-                            }
-                            else//其他会员文件夹限制10m
-                            {
-                                if (lsDireLength > 10485760)
-                                {
-                                    ShowMsg("你的的文件夹[" + item.FullName + "]大小大于10M...");
-                                    return false;
-                                }
-                            }
-
-
-                        }
-                    }
-                    return true;
-                }
-                //2.贴图
-                else if (uploadType == UploadTypeEnum.Map)
-                {
-                    //验证一级目录
-                    DirectoryInfo onelvldirectory = new DirectoryInfo(path);
-                    //验证图片
-                    var imgfileinfos = DirectoryAction.SearchFile(path, SearchOption.AllDirectories, new string[] { "*.jpg", "*.png", "*.bmp" });
-                    foreach (var imgfileinfo in imgfileinfos)
-                    {
-                        if (imgfileinfo.Length > 2097152)
-                        {
-                            if (imgfileinfo.Directory.Name.ToLower() == AppConfig.MainImgDirName.ToLower())
-                            {
-                                ShowMsg("主图" + imgfileinfo.Name + "大于2M...");
-                                return false;
-                            }
-                            ShowMsg(imgfileinfo.Name + "大于2M...");
-                            return false;
-                        }
-                        if (AppConfig.bUploadFileInbatches)
-                        {
-                            CompressImage(imgfileinfo.FullName);
-                        }
-
-                    }
-                    return true;
-                }
-                //3.MAX
-                else if (uploadType == UploadTypeEnum.MAX)
-                {
-                    var zipinfos = DirectoryAction.SearchFile(path, SearchOption.AllDirectories, new string[] { "*.zip" });
-                    foreach (var zipinfo in zipinfos)
-                    {
-                        if (zipinfo.Length > 52428800)
-                        {
-                            ShowMsg("Zip文件" + zipinfo.Name + "大于" + 50 + "M...");
-                            return false;
-                        }
-
-                    }
-                    return true;
-                }
-              
-            }
-            return false;
-        }
-
-        /// <summary>
-        /// 压缩图片
-        /// </summary>
-        /// <param name="source">原始大小图</param>
-        /// <returns></returns>
-        private string CompressImage(string source)
-        {
-            string errstr = string.Empty;
-
-
-            if (string.IsNullOrEmpty(source))
-            {
-                return errstr;
-            }
-
-            if (File.Exists(source))
-            {
-                FileInfo sfi = new FileInfo(source);
-                if (sfi.Extension.ToLower() == ".png" || sfi.Extension.ToLower() == ".bmp")
-                {
-                    Bitmap bm = new Bitmap(source);
-                    string newpath = source.Substring(0, source.LastIndexOf('.'))+".jpg";
-                    bm.Save(newpath, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    bm.Dispose();
-
-                    if (File.Exists(newpath) && File.Exists(source))
-                    {
-                        try
-                        {
-                            File.Delete(source);
-                            source = newpath;
-                        }
-                        catch (System.Exception ex)
-                        {
-                            File.Delete(newpath);
-                            errstr += "图片转换失败！";
-                        }
-                    }
-                }
-
-                sfi = new FileInfo(source);
-                if (sfi.Extension.ToLower() == ".jpg")
-                {
-                    Bitmap bm = new Bitmap(source);
-                    int width = bm.Width;
-                    int height = bm.Height;
-                    bm.Dispose();
-
-                    int newwidth = GetValue(width);
-                    int newheight = GetValue(height);
-
-                    if (newwidth != width || newheight != height)
-                    {
-                        try
-                        {
-
-                            bm = new Bitmap(source);
-                            string newpath = source.Substring(0, source.LastIndexOf('.')) + "_temp.jpg";
-                            System.Drawing.Imaging.ImageFormat format = bm.RawFormat;
-                            Bitmap newBitmap = new System.Drawing.Bitmap(newwidth, newheight);
-                            Graphics g = Graphics.FromImage(newBitmap);
-                            g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.Default;
-                            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
-                            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Default;
-                            g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
-                            g.DrawImage(bm, 0, 0, newwidth, newheight);
-                            g.Dispose();
-
-                            System.Drawing.Imaging.EncoderParameters encoderParams = new System.Drawing.Imaging.EncoderParameters();
-                            long[] qualityParam = new long[] { AppConfig.quality };
-                            System.Drawing.Imaging.EncoderParameter quality = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, qualityParam);
-                            encoderParams.Param[0] = quality;
-
-                            try
-                            {
-                                System.Drawing.Imaging.ImageCodecInfo jpegICIinfo = GetEncoderInfo("image/jpeg");
-                                if (jpegICIinfo != null)
-                                {
-                                    newBitmap.Save(newpath, jpegICIinfo, encoderParams);
-                                }
-                                else
-                                {
-                                    newBitmap.Save(newpath, format);
-                                }
-
-                            }
-                            catch (System.Exception ex)
-                            {
-                                errstr += "压缩图片失败！";
-                            }
-                            finally
-                            {
-                                bm.Dispose();
-                                newBitmap.Dispose();
-                            }
-                            if (File.Exists(newpath) && File.Exists(source))
-                            {
-                                try
-                                {
-                                    File.Delete(source);
-                                    File.Move(newpath, source);
-                                }
-                                catch (System.Exception ex)
-                                {
-                                    errstr += "压缩图片替换失败！";
-                                }
-                            }
-                        }
-                        catch (System.Exception ex)
-                        {
-                              errstr += "压缩失败！";
-                        }
-                    }
-                    else
-                    {
-                        errstr += "跳过压缩！";
-                    }
-                }
-                else
-                {
-                    errstr += "非图片跳过压缩！";
-                }
-            }
-            else
-            {
-                errstr += "图片不存在跳过压缩！";
-            }
-
-            return errstr;
-        }
-
-        public int GetValue(int value)
-        {
-            if (value > 1024)
-            {
-                value = 1024;
-            }
-            else if (value > 512)
-            {
-                if (Math.Abs(value - 1024) > Math.Abs(value - 512))
-                {
-                    value = 512;
-                }
-                else
-                {
-                    value = 1024;
-                }
-            }
-            else if (value > 256)
-            {
-                if (Math.Abs(value - 512) > Math.Abs(value - 256))
-                {
-                    value = 256;
-                }
-                else
-                {
-                    value = 512;
-                }
-            }
-            else if (value > 128)
-            {
-                if (Math.Abs(value - 256) > Math.Abs(value - 128))
-                {
-                    value = 128;
-                }
-                else
-                {
-                    value = 256;
-                }
-            }
-            else if (value > 64)
-            {
-                if (Math.Abs(value - 128) > Math.Abs(value - 64))
-                {
-                    value = 64;
-                }
-                else
-                {
-                    value = 128;
-                }
-            }
-            else if (value > 32)
-            {
-                if (Math.Abs(value - 64) > Math.Abs(value - 32))
-                {
-                    value = 32;
-                }
-                else
-                {
-                    value = 64;
-                }
-            }
-            else
-            {
-                if (Math.Abs(value - 32) > Math.Abs(value - 16))
-                {
-                    value = 16;
-                }
-                else
-                {
-                    value = 32;
-                }
-            }
-            return value;
-        }
-
-        /// <summary>
-        /// 属性取得对应的编码信息
-        /// </summary>
-        /// <param name="mimeType">MIME编码类型字符串</param>
-        /// <returns>返回值</returns>
-        private static System.Drawing.Imaging.ImageCodecInfo GetEncoderInfo(string mimeType)
-        {
-            int j;
-            System.Drawing.Imaging.ImageCodecInfo[] encoders;
-            encoders = System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders();
-            for (j = 0; j < encoders.Length; ++j)
-            {
-                if (encoders[j].MimeType == mimeType)
-                {
-                    return encoders[j];
-                }
-            }
-            return null;
-        }
-
-        //查询压缩+解压的时间间隔
-        private void Tim_Elapsed(object source, ElapsedEventArgs e)
-        {
-            tim.Enabled = false;
-            try
-            {
-                if (!string.IsNullOrEmpty(in_FILEPATH))
-                {
-                    ServiceData sd = new ServiceData();
-                    sd.command = "UploadFileQueue/GetUploadFileQueueAllList";
-                    sd.Params.Add("authCode", UserAuth.AuthCode);
-                    sd.Params.Add("where", " and FILEPATH='" + in_FILEPATH.Replace("'", "''") + "'");
-                    sd.Params.Add("orderBy", "");
-                    ServiceResult sr = ServiceHelper.DoService(AppConfig.ServiceUrl, sd, null);
-                    if (sr.Status == 200)
-                    {
-                        var result = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonList<UploadFileQueue>>(sr.JSON);
-                        if (result.TotalResults <= 0)
-                        {
-                            sd.command = "UploadFileQueResult/GetUploadFileQueResultAllList";
-                            sd.Params["orderBy"] = "QUEID4 DESC";
-                            sr = ServiceHelper.DoService(AppConfig.ServiceUrl, sd, ShowMsg);
-                            if (sr.Status == 200)
-                            {
-                                var resultJson = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonList<UploadFileQueResult>>(sr.JSON);
-                                if (resultJson.TotalResults > 0)
-                                {
-                                    var dataList = resultJson.ReturnList;
-                                    ShowMsg("服务器解压完成！");
-
-                                    var log = dataList[0].QUERESULT;
-                                    if (!string.IsNullOrEmpty(log))
-                                    {
-                                        ShowMsg(log);
-                                    }
-                                    //在解压完成后就停止定时器
-                                    tim.Stop();
-                                    return;
-                                }
-                            }
-                        }
-                    }
-                }
-
-            }
-            catch (Exception ex)
-            {
-            }
-
-            tim.Enabled = true;
-        }
-
-        /// <summary>
-        /// 这个是默认的
-        /// </summary>
-        /// <param name="obj"></param>
-        private void UpLoadFile(object obj)
-        {
-
-            string parapms = obj.ToString();
-
-            //第一到二级文件目录，进行压缩，再上传
-            ShowMsg("准备开始上传......");
-
-            DirectoryInfo di = new DirectoryInfo(parapms);
-            string zipPath = di.Parent.FullName + @"\" + di.Name + ".zip";
-            long filelength = 0;
-            string serverfilename = di.Name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "@" + UserAuth.UserName + ".zip";
-            string serverfilepath = "ALL/" + UserAuth.UserName;
-
-            if (Directory.Exists(parapms))
-            {
-                ShowMsg("压缩文件夹......");
-
-                try
-                {
-                    ziphelper.CompressionZip(parapms, zipPath);
-
-                    FileInfo sourcefile = new FileInfo(zipPath);
-                    filelength = sourcefile.Length;
-                }
-                catch (Exception ex)
-                {
-                    ShowMsg("压缩过程出错：" + ex.Message);
-                }
-
-            }
-
-            ShowMsg("上传压缩包......");
-            UploadFileQueue ufq = new UploadFileQueue();
-
-            ufq.AUTHCODE = UserAuth.AuthCode;
-            ufq.AUTHOR = UserAuth.UserName;
-            ufq.CREATEDATE = DateTime.Now;
-            ufq.FILENAME = di.Name;
-            ufq.FILEPATH = serverfilepath + "/" + serverfilename;
-            ufq.FILESIZE = filelength;
-            ufq.QUETYPE = 3;//贴图解压
-
-            //serviceData
-            ServiceData sd = new ServiceData();
-            sd.FilePath = serverfilepath + "/" + serverfilename; //原始文件路径
-            sd.command = "UploadFileQueue/CreateUploadFileQueueNew";
-            sd.Params.Add("authCode", UserAuth.AuthCode);
-            sd.Params.Add("jsonUploadFileQueue", Newtonsoft.Json.JsonConvert.SerializeObject(ufq));
-
-            FtpSocket.Filesize = 0;
-            FtpSocket.UploadSize = 0;
-
-            //执行上传功能
-            FtpSocket fs = new FtpSocket(AppConfig.FtpUser, AppConfig.FtpPwd, serverfilepath, serverfilename, zipPath, ShowMsg);
-
-            //开启进度控制器
-            ProcessTimer.Enabled = true;
-            ProcessTimer.Interval = 2;
-            ProcessTimer.Start();
-
-            fs.SetSuccessFunction(UploadSuccess, sd);//传输成功后的回调
-            fs.Start(AppConfig.FTPServers);
-
-            BeginInvoke(new Action(delegate
-            {
-                this.BtnStart.Enabled = true;
-                this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_visited;
-                this.BtnStop.Enabled = false;
-                this.BtnStop.NormalImage =global::_evvaRen.Properties.Resources.stop_off;
-            }));
-            uploading = false;
+            this.BtnStop.PressedImage = global::_evvaRen.Properties.Resources.stop_link;
+            this.BtnStop.Radius = 10;
+            this.BtnStop.ShowBorder = true;
+            this.BtnStop.Size = new System.Drawing.Size(100, 32);
+            this.BtnStop.TabIndex = 15;
+            this.BtnStop.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnStop.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnStop.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnStop.Click += new System.EventHandler(this.BtnStop_Click);
+            // 
+            // BtnStart
+            // 
+            this.BtnStart.AdaptImage = true;
+            this.BtnStart.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnStart.BaseColor = System.Drawing.Color.Wheat;
+            this.BtnStart.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnStart.Borders.BottomWidth = 1;
+            this.BtnStart.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnStart.Borders.LeftWidth = 1;
+            this.BtnStart.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnStart.Borders.RightWidth = 1;
+            this.BtnStart.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnStart.Borders.TopWidth = 1;
+            this.BtnStart.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnStart.Canvas")));
+            this.BtnStart.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.BtnStart.HaloColor = System.Drawing.Color.White;
+            this.BtnStart.HaloSize = 5;
+            this.BtnStart.HoverImage = global::_evvaRen.Properties.Resources.update_hover;
+            this.BtnStart.IsPureColor = false;
+            this.BtnStart.Location = new System.Drawing.Point(80, 152);
+            this.BtnStart.Name = "BtnStart";
+            this.BtnStart.NormalImage = global::_evvaRen.Properties.Resources.update_visited;
+            this.BtnStart.PressedImage = global::_evvaRen.Properties.Resources.update_link;
+            this.BtnStart.Radius = 10;
+            this.BtnStart.ShowBorder = true;
+            this.BtnStart.Size = new System.Drawing.Size(100, 32);
+            this.BtnStart.TabIndex = 14;
+            this.BtnStart.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnStart.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnStart.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnStart.Click += new System.EventHandler(this.BtnStart_Click);
+            // 
+            // lbtnSelectMaterialPath
+            // 
+            this.lbtnSelectMaterialPath.AdaptImage = true;
+            this.lbtnSelectMaterialPath.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.lbtnSelectMaterialPath.BaseColor = System.Drawing.Color.Transparent;
+            this.lbtnSelectMaterialPath.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.lbtnSelectMaterialPath.Borders.BottomWidth = 1;
+            this.lbtnSelectMaterialPath.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.lbtnSelectMaterialPath.Borders.LeftWidth = 1;
+            this.lbtnSelectMaterialPath.Borders.RightColor = System.Drawing.Color.Empty;
+            this.lbtnSelectMaterialPath.Borders.RightWidth = 1;
+            this.lbtnSelectMaterialPath.Borders.TopColor = System.Drawing.Color.Empty;
+            this.lbtnSelectMaterialPath.Borders.TopWidth = 1;
+            this.lbtnSelectMaterialPath.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("lbtnSelectMaterialPath.Canvas")));
+            this.lbtnSelectMaterialPath.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.lbtnSelectMaterialPath.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(152)))), ((int)(((byte)(255)))));
+            this.lbtnSelectMaterialPath.HaloColor = System.Drawing.Color.Transparent;
+            this.lbtnSelectMaterialPath.HaloSize = 5;
+            this.lbtnSelectMaterialPath.HoverImage = null;
+            this.lbtnSelectMaterialPath.IsPureColor = false;
+            this.lbtnSelectMaterialPath.Location = new System.Drawing.Point(559, 57);
+            this.lbtnSelectMaterialPath.Name = "lbtnSelectMaterialPath";
+            this.lbtnSelectMaterialPath.NormalImage = global::_evvaRen.Properties.Resources.choice;
+            this.lbtnSelectMaterialPath.PressedImage = null;
+            this.lbtnSelectMaterialPath.Radius = 10;
+            this.lbtnSelectMaterialPath.ShowBorder = true;
+            this.lbtnSelectMaterialPath.Size = new System.Drawing.Size(100, 32);
+            this.lbtnSelectMaterialPath.TabIndex = 13;
+            this.lbtnSelectMaterialPath.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.lbtnSelectMaterialPath.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.lbtnSelectMaterialPath.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.lbtnSelectMaterialPath.Click += new System.EventHandler(this.LayeredButton1_Click);
+            // 
+            // layeredLabel3
+            // 
+            this.layeredLabel3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel3.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel3.Borders.BottomWidth = 1;
+            this.layeredLabel3.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel3.Borders.LeftWidth = 1;
+            this.layeredLabel3.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel3.Borders.RightWidth = 1;
+            this.layeredLabel3.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel3.Borders.TopWidth = 1;
+            this.layeredLabel3.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel3.Canvas")));
+            this.layeredLabel3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.layeredLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.layeredLabel3.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredLabel3.HaloSize = 5;
+            this.layeredLabel3.Location = new System.Drawing.Point(7, 62);
+            this.layeredLabel3.Name = "layeredLabel3";
+            this.layeredLabel3.Size = new System.Drawing.Size(67, 22);
+            this.layeredLabel3.TabIndex = 12;
+            this.layeredLabel3.Text = "文件夹路径";
+            this.layeredLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // layeredLabel2
+            // 
+            this.layeredLabel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel2.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel2.Borders.BottomWidth = 1;
+            this.layeredLabel2.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel2.Borders.LeftWidth = 1;
+            this.layeredLabel2.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel2.Borders.RightWidth = 1;
+            this.layeredLabel2.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel2.Borders.TopWidth = 1;
+            this.layeredLabel2.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel2.Canvas")));
+            this.layeredLabel2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.layeredLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.layeredLabel2.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredLabel2.HaloSize = 5;
+            this.layeredLabel2.Location = new System.Drawing.Point(42, 112);
+            this.layeredLabel2.Name = "layeredLabel2";
+            this.layeredLabel2.Size = new System.Drawing.Size(30, 18);
+            this.layeredLabel2.TabIndex = 11;
+            this.layeredLabel2.Text = "进度";
+            this.layeredLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // layeredLabel1
+            // 
+            this.layeredLabel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel1.Borders.BottomColor = System.Drawing.Color.Transparent;
+            this.layeredLabel1.Borders.BottomWidth = 1;
+            this.layeredLabel1.Borders.LeftColor = System.Drawing.Color.Transparent;
+            this.layeredLabel1.Borders.LeftWidth = 1;
+            this.layeredLabel1.Borders.RightColor = System.Drawing.Color.Transparent;
+            this.layeredLabel1.Borders.RightWidth = 1;
+            this.layeredLabel1.Borders.TopColor = System.Drawing.Color.Transparent;
+            this.layeredLabel1.Borders.TopWidth = 1;
+            this.layeredLabel1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel1.Canvas")));
+            this.layeredLabel1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.layeredLabel1.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredLabel1.HaloSize = 5;
+            this.layeredLabel1.Location = new System.Drawing.Point(3, 229);
+            this.layeredLabel1.Name = "layeredLabel1";
+            this.layeredLabel1.Size = new System.Drawing.Size(54, 19);
+            this.layeredLabel1.TabIndex = 9;
+            this.layeredLabel1.Text = "提示信息";
+            this.layeredLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // ProgressBar1
+            // 
+            this.ProgressBar1.AdaptImage = true;
+            this.ProgressBar1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ProgressBar1.BackImage = global::_evvaRen.Properties.Resources.all_line_bg1;
+            this.ProgressBar1.BackLineColor = System.Drawing.Color.Transparent;
+            this.ProgressBar1.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.ProgressBar1.Borders.BottomWidth = 1;
+            this.ProgressBar1.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.ProgressBar1.Borders.LeftWidth = 1;
+            this.ProgressBar1.Borders.RightColor = System.Drawing.Color.Empty;
+            this.ProgressBar1.Borders.RightWidth = 1;
+            this.ProgressBar1.Borders.TopColor = System.Drawing.Color.Empty;
+            this.ProgressBar1.Borders.TopWidth = 1;
+            this.ProgressBar1.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("ProgressBar1.Canvas")));
+            this.ProgressBar1.ControlRectangle = new System.Drawing.Rectangle(0, 0, 480, 8);
+            this.ProgressBar1.LineWidth = 20;
+            this.ProgressBar1.Location = new System.Drawing.Point(80, 118);
+            this.ProgressBar1.MouseCanControl = false;
+            this.ProgressBar1.Name = "ProgressBar1";
+            this.ProgressBar1.Orientation = LayeredSkin.Controls.Orientations.Horizontal;
+            this.ProgressBar1.PointImage = null;
+            this.ProgressBar1.PointImageHover = null;
+            this.ProgressBar1.PointImagePressed = null;
+            this.ProgressBar1.PointState = LayeredSkin.Controls.ControlStates.Normal;
+            this.ProgressBar1.Size = new System.Drawing.Size(480, 8);
+            this.ProgressBar1.SurfaceImage = global::_evvaRen.Properties.Resources.all_line_rd1;
+            this.ProgressBar1.SurfaceLineColor = System.Drawing.Color.Empty;
+            this.ProgressBar1.TabIndex = 7;
+            this.ProgressBar1.Value = 0D;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.layeredPanel2);
+            this.tabPage2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tabPage2.Location = new System.Drawing.Point(0, 30);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(681, 372);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "表格生成";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            // 
+            // layeredPanel2
+            // 
+            this.layeredPanel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredPanel2.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredPanel2.Borders.BottomWidth = 1;
+            this.layeredPanel2.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredPanel2.Borders.LeftWidth = 1;
+            this.layeredPanel2.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredPanel2.Borders.RightWidth = 1;
+            this.layeredPanel2.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredPanel2.Borders.TopWidth = 1;
+            this.layeredPanel2.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredPanel2.Canvas")));
+            this.layeredPanel2.Controls.Add(this.layeredLabel6);
+            this.layeredPanel2.Controls.Add(this.BtnExcel);
+            this.layeredPanel2.Controls.Add(this.layeredBaseControl5);
+            this.layeredPanel2.Controls.Add(this.layeredLabel8);
+            this.layeredPanel2.Controls.Add(this.layeredBaseControl3);
+            this.layeredPanel2.Controls.Add(this.layeredBaseControl2);
+            this.layeredPanel2.Controls.Add(this.layeredButton3);
+            this.layeredPanel2.Controls.Add(this.layeredButton2);
+            this.layeredPanel2.Controls.Add(this.layeredLabel5);
+            this.layeredPanel2.Controls.Add(this.layeredLabel4);
+            this.layeredPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layeredPanel2.Location = new System.Drawing.Point(3, 3);
+            this.layeredPanel2.Name = "layeredPanel2";
+            this.layeredPanel2.Size = new System.Drawing.Size(675, 366);
+            this.layeredPanel2.TabIndex = 0;
+            // 
+            // layeredLabel6
+            // 
+            this.layeredLabel6.AutoSize = true;
+            this.layeredLabel6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel6.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel6.Borders.BottomWidth = 1;
+            this.layeredLabel6.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel6.Borders.LeftWidth = 1;
+            this.layeredLabel6.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel6.Borders.RightWidth = 1;
+            this.layeredLabel6.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel6.Borders.TopWidth = 1;
+            this.layeredLabel6.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel6.Canvas")));
+            this.layeredLabel6.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.layeredLabel6.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.layeredLabel6.HaloSize = 5;
+            this.layeredLabel6.Location = new System.Drawing.Point(131, 30);
+            this.layeredLabel6.Name = "layeredLabel6";
+            this.layeredLabel6.Size = new System.Drawing.Size(233, 13);
+            this.layeredLabel6.TabIndex = 23;
+            this.layeredLabel6.Text = "温馨提示:[模型]默认生成到目标文件夹下";
+            // 
+            // BtnExcel
+            // 
+            this.BtnExcel.AdaptImage = true;
+            this.BtnExcel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnExcel.BaseColor = System.Drawing.Color.Wheat;
+            this.BtnExcel.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnExcel.Borders.BottomWidth = 1;
+            this.BtnExcel.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnExcel.Borders.LeftWidth = 1;
+            this.BtnExcel.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnExcel.Borders.RightWidth = 1;
+            this.BtnExcel.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnExcel.Borders.TopWidth = 1;
+            this.BtnExcel.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnExcel.Canvas")));
+            this.BtnExcel.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.BtnExcel.HaloColor = System.Drawing.Color.White;
+            this.BtnExcel.HaloSize = 5;
+            this.BtnExcel.HoverImage = global::_evvaRen.Properties.Resources.ex_hover;
+            this.BtnExcel.IsPureColor = false;
+            this.BtnExcel.Location = new System.Drawing.Point(132, 237);
+            this.BtnExcel.Name = "BtnExcel";
+            this.BtnExcel.NormalImage = global::_evvaRen.Properties.Resources.ex_visited;
+            this.BtnExcel.PressedImage = global::_evvaRen.Properties.Resources.ex_link;
+            this.BtnExcel.Radius = 10;
+            this.BtnExcel.ShowBorder = true;
+            this.BtnExcel.Size = new System.Drawing.Size(100, 32);
+            this.BtnExcel.TabIndex = 22;
+            this.BtnExcel.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnExcel.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnExcel.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnExcel.Click += new System.EventHandler(this.BtnExcel_Click);
+            // 
+            // layeredBaseControl5
+            // 
+            this.layeredBaseControl5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredBaseControl5.Borders.BottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl5.Borders.BottomWidth = 1;
+            this.layeredBaseControl5.Borders.LeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl5.Borders.LeftWidth = 1;
+            this.layeredBaseControl5.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl5.Borders.RightWidth = 1;
+            this.layeredBaseControl5.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl5.Borders.TopWidth = 1;
+            this.layeredBaseControl5.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredBaseControl5.Canvas")));
+            resource.AdaptImage = true;
+            resource.AutoDrawSelecedItem = true;
+            resource.AutoSize = false;
+            resource.BackColor = System.Drawing.Color.Transparent;
+            resource.BackgroundImage = null;
+            resource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            resource.BackgroundRender = null;
+            resource.BaseColor = System.Drawing.Color.Wheat;
+            resource.BitmapCache = false;
+            resource.BorderPath = null;
+            resource.BorderRender = null;
+            resource.Borders.BottomColor = System.Drawing.Color.Empty;
+            resource.Borders.BottomWidth = 1;
+            resource.Borders.LeftColor = System.Drawing.Color.Empty;
+            resource.Borders.LeftWidth = 1;
+            resource.Borders.RightColor = System.Drawing.Color.Empty;
+            resource.Borders.RightWidth = 1;
+            resource.Borders.TopColor = System.Drawing.Color.Empty;
+            resource.Borders.TopWidth = 1;
+            resource.CanFocus = true;
+            resource.ClientRectangle = new System.Drawing.Rectangle(0, 0, 190, 30);
+            resource.ControlState = LayeredSkin.DirectUI.ControlStates.Normal;
+            resource.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            resource.Cursor = System.Windows.Forms.Cursors.Default;
+            resource.Dock = System.Windows.Forms.DockStyle.None;
+            resource.Enabled = true;
+            resource.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            resource.ForeColor = System.Drawing.SystemColors.ControlText;
+            resource.Height = 30;
+            resource.HoverImage = null;
+            resource.InnerListBox.AutoFocus = false;
+            resource.InnerListBox.Borders.BottomColor = System.Drawing.Color.Empty;
+            resource.InnerListBox.Borders.BottomWidth = 1;
+            resource.InnerListBox.Borders.LeftColor = System.Drawing.Color.Empty;
+            resource.InnerListBox.Borders.LeftWidth = 1;
+            resource.InnerListBox.Borders.RightColor = System.Drawing.Color.Empty;
+            resource.InnerListBox.Borders.RightWidth = 1;
+            resource.InnerListBox.Borders.TopColor = System.Drawing.Color.Empty;
+            resource.InnerListBox.Borders.TopWidth = 1;
+            resource.InnerListBox.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("resource.Canvas")));
+            resource.InnerListBox.EnabledMouseWheel = true;
+            resource.InnerListBox.ItemSize = new System.Drawing.Size(100, 100);
+            resource.InnerListBox.ListTop = 0;
+            resource.InnerListBox.Location = new System.Drawing.Point(0, 0);
+            resource.InnerListBox.Name = "";
+            resource.InnerListBox.Orientation = LayeredSkin.Controls.ListOrientation.Vertical;
+            resource.InnerListBox.RollSize = 20;
+            resource.InnerListBox.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            resource.InnerListBox.ScrollBarColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            resource.InnerListBox.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            resource.InnerListBox.ScrollBarWidth = 10;
+            resource.InnerListBox.ShowScrollBar = true;
+            resource.InnerListBox.Size = new System.Drawing.Size(0, 25);
+            resource.InnerListBox.SmoothScroll = false;
+            resource.InnerListBox.TabIndex = 0;
+            resource.InnerListBox.Ulmul = false;
+            resource.InnerListBox.Value = 0D;
+            resource.IsMoveParentPaint = true;
+            resource.IsPureColor = false;
+            resource.Left = 0;
+            resource.Location = new System.Drawing.Point(0, 0);
+            resource.Margin = new System.Windows.Forms.Padding(0);
+            resource.Name = "ModelType";
+            resource.NormalImage = global::_evvaRen.Properties.Resources.whi_bg;
+            resource.ParentInvalidate = true;
+            resource.PressedImage = global::_evvaRen.Properties.Resources.whi_bg;
+            resource.Radius = 0;
+            resource.SelectedIndex = -1;
+            resource.ShowBorder = true;
+            resource.Size = new System.Drawing.Size(190, 30);
+            stringFormat6.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat6.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat6.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat6.Trimming = System.Drawing.StringTrimming.Character;
+            resource.StringFormat = stringFormat6;
+            resource.SuspendInvalidate = false;
+            resource.Tag = null;
+            resource.Text = null;
+            resource.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            resource.TextPadding = 3;
+            resource.ToolStripDropDown.BorderColor = System.Drawing.Color.DarkGray;
+            resource.ToolStripDropDown.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            resource.ToolStripDropDown.MinimumSize = new System.Drawing.Size(0, 0);
+            resource.ToolStripDropDown.Name = "";
+            resource.ToolStripDropDown.Resizable = false;
+            resource.ToolStripDropDown.ResizeGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(125)))), ((int)(((byte)(125)))), ((int)(((byte)(125)))));
+            resource.ToolStripDropDown.ResizeGridSize = new System.Drawing.Size(16, 16);
+            resource.ToolStripDropDown.Size = new System.Drawing.Size(2, 25);
+            resource.ToolStripDropDown.WhereIsResizeGrid = LayeredSkin.ResizeGridLocation.BottomRight;
+            resource.Top = 0;
+            resource.Visible = true;
+            resource.Width = 190;
+            LblModelType.AutoSize = false;
+            LblModelType.BackColor = System.Drawing.Color.Transparent;
+            LblModelType.BackgroundImage = null;
+            LblModelType.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            LblModelType.BackgroundRender = null;
+            LblModelType.BitmapCache = false;
+            LblModelType.BorderPath = null;
+            LblModelType.BorderRender = null;
+            LblModelType.Borders.BottomColor = System.Drawing.Color.Empty;
+            LblModelType.Borders.BottomWidth = 1;
+            LblModelType.Borders.LeftColor = System.Drawing.Color.Empty;
+            LblModelType.Borders.LeftWidth = 1;
+            LblModelType.Borders.RightColor = System.Drawing.Color.Empty;
+            LblModelType.Borders.RightWidth = 1;
+            LblModelType.Borders.TopColor = System.Drawing.Color.Empty;
+            LblModelType.Borders.TopWidth = 1;
+            LblModelType.CanFocus = true;
+            LblModelType.ClientRectangle = new System.Drawing.Rectangle(0, 7, 100, 20);
+            LblModelType.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            LblModelType.Cursor = System.Windows.Forms.Cursors.Default;
+            LblModelType.Dock = System.Windows.Forms.DockStyle.None;
+            LblModelType.Enabled = true;
+            LblModelType.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            LblModelType.ForeColor = System.Drawing.SystemColors.ControlText;
+            LblModelType.Height = 20;
+            LblModelType.IsMoveParentPaint = true;
+            LblModelType.Left = 0;
+            LblModelType.Location = new System.Drawing.Point(0, 7);
+            LblModelType.Margin = new System.Windows.Forms.Padding(0);
+            LblModelType.Name = "LblModelType";
+            LblModelType.ParentInvalidate = true;
+            LblModelType.ShowBorder = true;
+            LblModelType.Size = new System.Drawing.Size(100, 20);
+            stringFormat7.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat7.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat7.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat7.Trimming = System.Drawing.StringTrimming.Character;
+            LblModelType.StringFormat = stringFormat7;
+            LblModelType.SuspendInvalidate = false;
+            LblModelType.Tag = null;
+            LblModelType.Text = "";
+            LblModelType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            LblModelType.TextPadding = 0;
+            LblModelType.Top = 7;
+            LblModelType.Visible = true;
+            LblModelType.Width = 100;
+            this.layeredBaseControl5.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            resource,
+            LblModelType});
+            this.layeredBaseControl5.Location = new System.Drawing.Point(132, 166);
+            this.layeredBaseControl5.Name = "layeredBaseControl5";
+            this.layeredBaseControl5.Size = new System.Drawing.Size(190, 32);
+            this.layeredBaseControl5.TabIndex = 21;
+            // 
+            // layeredLabel8
+            // 
+            this.layeredLabel8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel8.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel8.Borders.BottomWidth = 1;
+            this.layeredLabel8.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel8.Borders.LeftWidth = 1;
+            this.layeredLabel8.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel8.Borders.RightWidth = 1;
+            this.layeredLabel8.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel8.Borders.TopWidth = 1;
+            this.layeredLabel8.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel8.Canvas")));
+            this.layeredLabel8.HaloSize = 5;
+            this.layeredLabel8.Location = new System.Drawing.Point(65, 170);
+            this.layeredLabel8.Name = "layeredLabel8";
+            this.layeredLabel8.Size = new System.Drawing.Size(59, 24);
+            this.layeredLabel8.TabIndex = 20;
+            this.layeredLabel8.Text = "生成类型";
+            this.layeredLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // layeredBaseControl3
+            // 
+            this.layeredBaseControl3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredBaseControl3.Borders.BottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl3.Borders.BottomWidth = 1;
+            this.layeredBaseControl3.Borders.LeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl3.Borders.LeftWidth = 1;
+            this.layeredBaseControl3.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl3.Borders.RightWidth = 1;
+            this.layeredBaseControl3.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl3.Borders.TopWidth = 1;
+            this.layeredBaseControl3.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredBaseControl3.Canvas")));
+            TxtTarget.AutoHeight = false;
+            TxtTarget.AutoSize = false;
+            TxtTarget.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtTarget.BackgroundImage = null;
+            TxtTarget.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            TxtTarget.BackgroundRender = null;
+            TxtTarget.BitmapCache = false;
+            TxtTarget.BorderPath = null;
+            TxtTarget.BorderRender = null;
+            TxtTarget.Borders.BottomColor = System.Drawing.Color.Empty;
+            TxtTarget.Borders.BottomWidth = 1;
+            TxtTarget.Borders.LeftColor = System.Drawing.Color.Empty;
+            TxtTarget.Borders.LeftWidth = 1;
+            TxtTarget.Borders.RightColor = System.Drawing.Color.Empty;
+            TxtTarget.Borders.RightWidth = 1;
+            TxtTarget.Borders.TopColor = System.Drawing.Color.Empty;
+            TxtTarget.Borders.TopWidth = 1;
+            TxtTarget.CanFocus = true;
+            TxtTarget.CaretColor = System.Drawing.SystemColors.ControlText;
+            TxtTarget.CaretIndex = 0;
+            TxtTarget.ClientRectangle = new System.Drawing.Rectangle(0, 8, 377, 16);
+            TxtTarget.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            TxtTarget.Cursor = System.Windows.Forms.Cursors.IBeam;
+            TxtTarget.Dock = System.Windows.Forms.DockStyle.None;
+            TxtTarget.Enabled = true;
+            TxtTarget.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            TxtTarget.ForeColor = System.Drawing.SystemColors.ControlText;
+            TxtTarget.Height = 16;
+            TxtTarget.IsInsert = true;
+            TxtTarget.IsMoveParentPaint = true;
+            TxtTarget.Left = 0;
+            TxtTarget.Location = new System.Drawing.Point(0, 8);
+            TxtTarget.Margin = new System.Windows.Forms.Padding(0);
+            TxtTarget.Multiline = false;
+            TxtTarget.Name = "TxtTarget";
+            TxtTarget.ParentInvalidate = true;
+            TxtTarget.ReadOnly = false;
+            TxtTarget.RollSize = 12;
+            TxtTarget.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtTarget.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            TxtTarget.ScrollBarNormalColor = System.Drawing.Color.Gray;
+            TxtTarget.ScrollBarPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+            TxtTarget.SelectionBackColor = System.Drawing.Color.Gray;
+            TxtTarget.SelectionColor = System.Drawing.Color.Red;
+            TxtTarget.SelectionLength = 0;
+            TxtTarget.SelectionStart = 0;
+            TxtTarget.ShowBorder = true;
+            TxtTarget.ShowScrollBar = true;
+            TxtTarget.Size = new System.Drawing.Size(377, 16);
+            TxtTarget.SuspendInvalidate = false;
+            TxtTarget.Tag = null;
+            TxtTarget.Text = "";
+            TxtTarget.TextRenderMode = System.Drawing.Text.TextRenderingHint.SystemDefault;
+            TxtTarget.Top = 8;
+            TxtTarget.Visible = true;
+            TxtTarget.Width = 377;
+            this.layeredBaseControl3.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            TxtTarget});
+            this.layeredBaseControl3.Location = new System.Drawing.Point(132, 103);
+            this.layeredBaseControl3.Name = "layeredBaseControl3";
+            this.layeredBaseControl3.Size = new System.Drawing.Size(377, 32);
+            this.layeredBaseControl3.TabIndex = 19;
+            this.layeredBaseControl3.Visible = false;
+            this.layeredBaseControl3.MouseLeave += new System.EventHandler(this.BaseControl_MouseLeave);
+            this.layeredBaseControl3.MouseHover += new System.EventHandler(this.BaseControl_MouseHover);
+            // 
+            // layeredBaseControl2
+            // 
+            this.layeredBaseControl2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredBaseControl2.Borders.BottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl2.Borders.BottomWidth = 1;
+            this.layeredBaseControl2.Borders.LeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl2.Borders.LeftWidth = 1;
+            this.layeredBaseControl2.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl2.Borders.RightWidth = 1;
+            this.layeredBaseControl2.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.layeredBaseControl2.Borders.TopWidth = 1;
+            this.layeredBaseControl2.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredBaseControl2.Canvas")));
+            TxtSource.AutoHeight = false;
+            TxtSource.AutoSize = false;
+            TxtSource.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtSource.BackgroundImage = null;
+            TxtSource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            TxtSource.BackgroundRender = null;
+            TxtSource.BitmapCache = false;
+            TxtSource.BorderPath = null;
+            TxtSource.BorderRender = null;
+            TxtSource.Borders.BottomColor = System.Drawing.Color.Empty;
+            TxtSource.Borders.BottomWidth = 1;
+            TxtSource.Borders.LeftColor = System.Drawing.Color.Empty;
+            TxtSource.Borders.LeftWidth = 1;
+            TxtSource.Borders.RightColor = System.Drawing.Color.Empty;
+            TxtSource.Borders.RightWidth = 1;
+            TxtSource.Borders.TopColor = System.Drawing.Color.Empty;
+            TxtSource.Borders.TopWidth = 1;
+            TxtSource.CanFocus = true;
+            TxtSource.CaretColor = System.Drawing.SystemColors.ControlText;
+            TxtSource.CaretIndex = 0;
+            TxtSource.ClientRectangle = new System.Drawing.Rectangle(0, 8, 377, 16);
+            TxtSource.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            TxtSource.Cursor = System.Windows.Forms.Cursors.IBeam;
+            TxtSource.Dock = System.Windows.Forms.DockStyle.None;
+            TxtSource.Enabled = true;
+            TxtSource.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            TxtSource.ForeColor = System.Drawing.SystemColors.ControlText;
+            TxtSource.Height = 16;
+            TxtSource.IsInsert = true;
+            TxtSource.IsMoveParentPaint = true;
+            TxtSource.Left = 0;
+            TxtSource.Location = new System.Drawing.Point(0, 8);
+            TxtSource.Margin = new System.Windows.Forms.Padding(0);
+            TxtSource.Multiline = false;
+            TxtSource.Name = "TxtSource";
+            TxtSource.ParentInvalidate = true;
+            TxtSource.ReadOnly = false;
+            TxtSource.RollSize = 12;
+            TxtSource.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            TxtSource.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            TxtSource.ScrollBarNormalColor = System.Drawing.Color.Gray;
+            TxtSource.ScrollBarPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+            TxtSource.SelectionBackColor = System.Drawing.Color.Gray;
+            TxtSource.SelectionColor = System.Drawing.Color.Red;
+            TxtSource.SelectionLength = 0;
+            TxtSource.SelectionStart = 0;
+            TxtSource.ShowBorder = true;
+            TxtSource.ShowScrollBar = true;
+            TxtSource.Size = new System.Drawing.Size(377, 16);
+            TxtSource.SuspendInvalidate = false;
+            TxtSource.Tag = null;
+            TxtSource.Text = "";
+            TxtSource.TextRenderMode = System.Drawing.Text.TextRenderingHint.SystemDefault;
+            TxtSource.Top = 8;
+            TxtSource.Visible = true;
+            TxtSource.Width = 377;
+            this.layeredBaseControl2.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            TxtSource});
+            this.layeredBaseControl2.Location = new System.Drawing.Point(132, 50);
+            this.layeredBaseControl2.Name = "layeredBaseControl2";
+            this.layeredBaseControl2.Size = new System.Drawing.Size(377, 32);
+            this.layeredBaseControl2.TabIndex = 18;
+            this.layeredBaseControl2.MouseLeave += new System.EventHandler(this.BaseControl_MouseLeave);
+            this.layeredBaseControl2.MouseHover += new System.EventHandler(this.BaseControl_MouseHover);
+            // 
+            // layeredButton3
+            // 
+            this.layeredButton3.AdaptImage = true;
+            this.layeredButton3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredButton3.BaseColor = System.Drawing.Color.Transparent;
+            this.layeredButton3.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredButton3.Borders.BottomWidth = 1;
+            this.layeredButton3.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredButton3.Borders.LeftWidth = 1;
+            this.layeredButton3.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredButton3.Borders.RightWidth = 1;
+            this.layeredButton3.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredButton3.Borders.TopWidth = 1;
+            this.layeredButton3.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredButton3.Canvas")));
+            this.layeredButton3.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.layeredButton3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(152)))), ((int)(((byte)(255)))));
+            this.layeredButton3.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredButton3.HaloSize = 5;
+            this.layeredButton3.HoverImage = null;
+            this.layeredButton3.IsPureColor = false;
+            this.layeredButton3.Location = new System.Drawing.Point(534, 103);
+            this.layeredButton3.Name = "layeredButton3";
+            this.layeredButton3.NormalImage = global::_evvaRen.Properties.Resources.choice;
+            this.layeredButton3.PressedImage = null;
+            this.layeredButton3.Radius = 10;
+            this.layeredButton3.ShowBorder = true;
+            this.layeredButton3.Size = new System.Drawing.Size(100, 32);
+            this.layeredButton3.TabIndex = 15;
+            this.layeredButton3.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.layeredButton3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.layeredButton3.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.layeredButton3.Visible = false;
+            this.layeredButton3.Click += new System.EventHandler(this.layeredButton3_Click);
+            // 
+            // layeredButton2
+            // 
+            this.layeredButton2.AdaptImage = true;
+            this.layeredButton2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredButton2.BaseColor = System.Drawing.Color.Transparent;
+            this.layeredButton2.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredButton2.Borders.BottomWidth = 1;
+            this.layeredButton2.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredButton2.Borders.LeftWidth = 1;
+            this.layeredButton2.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredButton2.Borders.RightWidth = 1;
+            this.layeredButton2.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredButton2.Borders.TopWidth = 1;
+            this.layeredButton2.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredButton2.Canvas")));
+            this.layeredButton2.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.layeredButton2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(152)))), ((int)(((byte)(255)))));
+            this.layeredButton2.HaloColor = System.Drawing.Color.Transparent;
+            this.layeredButton2.HaloSize = 5;
+            this.layeredButton2.HoverImage = null;
+            this.layeredButton2.IsPureColor = false;
+            this.layeredButton2.Location = new System.Drawing.Point(534, 49);
+            this.layeredButton2.Name = "layeredButton2";
+            this.layeredButton2.NormalImage = global::_evvaRen.Properties.Resources.choice;
+            this.layeredButton2.PressedImage = null;
+            this.layeredButton2.Radius = 10;
+            this.layeredButton2.ShowBorder = true;
+            this.layeredButton2.Size = new System.Drawing.Size(100, 32);
+            this.layeredButton2.TabIndex = 14;
+            this.layeredButton2.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.layeredButton2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.layeredButton2.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.layeredButton2.Click += new System.EventHandler(this.layeredButton2_Click);
+            // 
+            // layeredLabel5
+            // 
+            this.layeredLabel5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel5.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel5.Borders.BottomWidth = 1;
+            this.layeredLabel5.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel5.Borders.LeftWidth = 1;
+            this.layeredLabel5.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel5.Borders.RightWidth = 1;
+            this.layeredLabel5.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel5.Borders.TopWidth = 1;
+            this.layeredLabel5.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel5.Canvas")));
+            this.layeredLabel5.HaloSize = 5;
+            this.layeredLabel5.Location = new System.Drawing.Point(55, 107);
+            this.layeredLabel5.Name = "layeredLabel5";
+            this.layeredLabel5.Size = new System.Drawing.Size(73, 20);
+            this.layeredLabel5.TabIndex = 6;
+            this.layeredLabel5.Text = "生成文件夹";
+            this.layeredLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.layeredLabel5.Visible = false;
+            // 
+            // layeredLabel4
+            // 
+            this.layeredLabel4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.layeredLabel4.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.layeredLabel4.Borders.BottomWidth = 1;
+            this.layeredLabel4.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.layeredLabel4.Borders.LeftWidth = 1;
+            this.layeredLabel4.Borders.RightColor = System.Drawing.Color.Empty;
+            this.layeredLabel4.Borders.RightWidth = 1;
+            this.layeredLabel4.Borders.TopColor = System.Drawing.Color.Empty;
+            this.layeredLabel4.Borders.TopWidth = 1;
+            this.layeredLabel4.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("layeredLabel4.Canvas")));
+            this.layeredLabel4.HaloSize = 5;
+            this.layeredLabel4.Location = new System.Drawing.Point(55, 54);
+            this.layeredLabel4.Name = "layeredLabel4";
+            this.layeredLabel4.Size = new System.Drawing.Size(74, 22);
+            this.layeredLabel4.TabIndex = 5;
+            this.layeredLabel4.Text = "目标文件夹";
+            this.layeredLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TitlePanel
+            // 
+            this.TitlePanel.BackgroundImage = global::_evvaRen.Properties.Resources.title_up_bg;
+            this.TitlePanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.TitlePanel.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.TitlePanel.Borders.BottomWidth = 1;
+            this.TitlePanel.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.TitlePanel.Borders.LeftWidth = 1;
+            this.TitlePanel.Borders.RightColor = System.Drawing.Color.Empty;
+            this.TitlePanel.Borders.RightWidth = 1;
+            this.TitlePanel.Borders.TopColor = System.Drawing.Color.Empty;
+            this.TitlePanel.Borders.TopWidth = 1;
+            this.TitlePanel.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("TitlePanel.Canvas")));
+            this.TitlePanel.Controls.Add(this.BtnBack);
+            this.TitlePanel.Controls.Add(this.MenuControl);
+            this.TitlePanel.Controls.Add(this.BtnClose);
+            this.TitlePanel.Controls.Add(this.BtnMini);
+            this.TitlePanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.TitlePanel.Location = new System.Drawing.Point(0, 0);
+            this.TitlePanel.Name = "TitlePanel";
+            this.TitlePanel.Size = new System.Drawing.Size(734, 47);
+            this.TitlePanel.TabIndex = 12;
+            this.TitlePanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TopPanel_MouseDown);
+            this.TitlePanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TopPanel_MouseMove);
+            this.TitlePanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TopPanel_MouseUp);
+            // 
+            // BtnBack
+            // 
+            this.BtnBack.AdaptImage = true;
+            this.BtnBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnBack.BaseColor = System.Drawing.Color.Transparent;
+            this.BtnBack.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnBack.Borders.BottomWidth = 1;
+            this.BtnBack.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnBack.Borders.LeftWidth = 1;
+            this.BtnBack.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnBack.Borders.RightWidth = 1;
+            this.BtnBack.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnBack.Borders.TopWidth = 1;
+            this.BtnBack.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnBack.Canvas")));
+            this.BtnBack.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.BtnBack.HaloColor = System.Drawing.Color.White;
+            this.BtnBack.HaloSize = 5;
+            this.BtnBack.HoverImage = global::_evvaRen.Properties.Resources.back_hover;
+            this.BtnBack.IsPureColor = false;
+            this.BtnBack.Location = new System.Drawing.Point(1, 1);
+            this.BtnBack.Name = "BtnBack";
+            this.BtnBack.NormalImage = global::_evvaRen.Properties.Resources.back_visited;
+            this.BtnBack.PressedImage = global::_evvaRen.Properties.Resources.back_link;
+            this.BtnBack.Radius = 10;
+            this.BtnBack.ShowBorder = true;
+            this.BtnBack.Size = new System.Drawing.Size(47, 47);
+            this.BtnBack.TabIndex = 7;
+            this.BtnBack.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnBack.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnBack.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnBack.Click += new System.EventHandler(this.BtnBack_Click);
+            // 
+            // MenuControl
+            // 
+            this.MenuControl.BackgroundImage = global::_evvaRen.Properties.Resources.mylist_bg;
+            this.MenuControl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.MenuControl.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.MenuControl.Borders.BottomWidth = 1;
+            this.MenuControl.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.MenuControl.Borders.LeftWidth = 1;
+            this.MenuControl.Borders.RightColor = System.Drawing.Color.Empty;
+            this.MenuControl.Borders.RightWidth = 1;
+            this.MenuControl.Borders.TopColor = System.Drawing.Color.Empty;
+            this.MenuControl.Borders.TopWidth = 1;
+            this.MenuControl.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("MenuControl.Canvas")));
+            MinLogo.AutoPlay = true;
+            MinLogo.AutoSize = false;
+            MinLogo.BackColor = System.Drawing.Color.Transparent;
+            MinLogo.BackgroundImage = global::_evvaRen.Properties.Resources.my_min;
+            MinLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            MinLogo.BackgroundRender = null;
+            MinLogo.BitmapCache = false;
+            MinLogo.BorderPath = null;
+            MinLogo.BorderRender = null;
+            MinLogo.Borders.BottomColor = System.Drawing.Color.Empty;
+            MinLogo.Borders.BottomWidth = 1;
+            MinLogo.Borders.LeftColor = System.Drawing.Color.Empty;
+            MinLogo.Borders.LeftWidth = 1;
+            MinLogo.Borders.RightColor = System.Drawing.Color.Empty;
+            MinLogo.Borders.RightWidth = 1;
+            MinLogo.Borders.TopColor = System.Drawing.Color.Empty;
+            MinLogo.Borders.TopWidth = 1;
+            MinLogo.CanFocus = true;
+            MinLogo.ClientRectangle = new System.Drawing.Rectangle(10, 2, 35, 35);
+            MinLogo.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            MinLogo.Cursor = System.Windows.Forms.Cursors.Default;
+            MinLogo.Dock = System.Windows.Forms.DockStyle.None;
+            MinLogo.Enabled = true;
+            MinLogo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            MinLogo.ForeColor = System.Drawing.SystemColors.ControlText;
+            MinLogo.Height = 35;
+            MinLogo.Image = null;
+            MinLogo.Images = null;
+            MinLogo.Interval = 100;
+            MinLogo.IsMoveParentPaint = true;
+            MinLogo.Left = 10;
+            MinLogo.Location = new System.Drawing.Point(10, 2);
+            MinLogo.Margin = new System.Windows.Forms.Padding(0);
+            MinLogo.MultiImageAnimation = false;
+            MinLogo.Name = "MinLogo";
+            MinLogo.ParentInvalidate = true;
+            MinLogo.ShowBorder = true;
+            MinLogo.Size = new System.Drawing.Size(35, 35);
+            MinLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
+            MinLogo.SuspendInvalidate = false;
+            MinLogo.Tag = null;
+            MinLogo.Top = 2;
+            MinLogo.Visible = true;
+            MinLogo.Width = 35;
+            UserName.AutoSize = false;
+            UserName.BackColor = System.Drawing.Color.Transparent;
+            UserName.BackgroundImage = null;
+            UserName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            UserName.BackgroundRender = null;
+            UserName.BitmapCache = false;
+            UserName.BorderPath = null;
+            UserName.BorderRender = null;
+            UserName.Borders.BottomColor = System.Drawing.Color.Empty;
+            UserName.Borders.BottomWidth = 1;
+            UserName.Borders.LeftColor = System.Drawing.Color.Empty;
+            UserName.Borders.LeftWidth = 1;
+            UserName.Borders.RightColor = System.Drawing.Color.Empty;
+            UserName.Borders.RightWidth = 1;
+            UserName.Borders.TopColor = System.Drawing.Color.Empty;
+            UserName.Borders.TopWidth = 1;
+            UserName.CanFocus = true;
+            UserName.ClientRectangle = new System.Drawing.Rectangle(50, 10, 70, 18);
+            UserName.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            UserName.Cursor = System.Windows.Forms.Cursors.Default;
+            UserName.Dock = System.Windows.Forms.DockStyle.None;
+            UserName.Enabled = true;
+            UserName.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            UserName.ForeColor = System.Drawing.Color.White;
+            UserName.Height = 18;
+            UserName.IsMoveParentPaint = true;
+            UserName.Left = 50;
+            UserName.Location = new System.Drawing.Point(50, 10);
+            UserName.Margin = new System.Windows.Forms.Padding(0);
+            UserName.Name = "UserName";
+            UserName.ParentInvalidate = true;
+            UserName.ShowBorder = true;
+            UserName.Size = new System.Drawing.Size(70, 18);
+            stringFormat8.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat8.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat8.LineAlignment = System.Drawing.StringAlignment.Near;
+            stringFormat8.Trimming = System.Drawing.StringTrimming.Character;
+            UserName.StringFormat = stringFormat8;
+            UserName.SuspendInvalidate = false;
+            UserName.Tag = null;
+            UserName.Text = "admin";
+            UserName.TextPadding = 0;
+            UserName.Top = 10;
+            UserName.Visible = true;
+            UserName.Width = 70;
+            this.MenuControl.DUIControls.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            MinLogo,
+            UserName});
+            this.MenuControl.Location = new System.Drawing.Point(515, 9);
+            this.MenuControl.Name = "MenuControl";
+            this.MenuControl.Size = new System.Drawing.Size(120, 37);
+            this.MenuControl.TabIndex = 6;
+            this.MenuControl.MouseHover += new System.EventHandler(this.MenuControl_MouseHover);
+            // 
+            // BtnClose
+            // 
+            this.BtnClose.AdaptImage = true;
+            this.BtnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnClose.BaseColor = System.Drawing.Color.Wheat;
+            this.BtnClose.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnClose.Borders.BottomWidth = 1;
+            this.BtnClose.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnClose.Borders.LeftWidth = 1;
+            this.BtnClose.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnClose.Borders.RightWidth = 1;
+            this.BtnClose.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnClose.Borders.TopWidth = 1;
+            this.BtnClose.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnClose.Canvas")));
+            this.BtnClose.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.BtnClose.HaloColor = System.Drawing.Color.White;
+            this.BtnClose.HaloSize = 5;
+            this.BtnClose.HoverImage = global::_evvaRen.Properties.Resources.close_hover;
+            this.BtnClose.IsPureColor = false;
+            this.BtnClose.Location = new System.Drawing.Point(687, 0);
+            this.BtnClose.Name = "BtnClose";
+            this.BtnClose.NormalImage = global::_evvaRen.Properties.Resources.close_link;
+            this.BtnClose.PressedImage = global::_evvaRen.Properties.Resources.close_visited;
+            this.BtnClose.Radius = 10;
+            this.BtnClose.ShowBorder = true;
+            this.BtnClose.Size = new System.Drawing.Size(47, 47);
+            this.BtnClose.TabIndex = 4;
+            this.BtnClose.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnClose.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnClose.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnClose.Click += new System.EventHandler(this.BtnClose_Click);
+            // 
+            // BtnMini
+            // 
+            this.BtnMini.AdaptImage = true;
+            this.BtnMini.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BtnMini.BaseColor = System.Drawing.Color.Wheat;
+            this.BtnMini.Borders.BottomColor = System.Drawing.Color.Empty;
+            this.BtnMini.Borders.BottomWidth = 1;
+            this.BtnMini.Borders.LeftColor = System.Drawing.Color.Empty;
+            this.BtnMini.Borders.LeftWidth = 1;
+            this.BtnMini.Borders.RightColor = System.Drawing.Color.Empty;
+            this.BtnMini.Borders.RightWidth = 1;
+            this.BtnMini.Borders.TopColor = System.Drawing.Color.Empty;
+            this.BtnMini.Borders.TopWidth = 1;
+            this.BtnMini.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("BtnMini.Canvas")));
+            this.BtnMini.ControlState = LayeredSkin.Controls.ControlStates.Normal;
+            this.BtnMini.HaloColor = System.Drawing.Color.White;
+            this.BtnMini.HaloSize = 5;
+            this.BtnMini.HoverImage = global::_evvaRen.Properties.Resources.min_hover;
+            this.BtnMini.IsPureColor = false;
+            this.BtnMini.Location = new System.Drawing.Point(643, 0);
+            this.BtnMini.Name = "BtnMini";
+            this.BtnMini.NormalImage = global::_evvaRen.Properties.Resources.min_link;
+            this.BtnMini.PressedImage = global::_evvaRen.Properties.Resources.min_visited;
+            this.BtnMini.Radius = 10;
+            this.BtnMini.ShowBorder = true;
+            this.BtnMini.Size = new System.Drawing.Size(40, 47);
+            this.BtnMini.TabIndex = 3;
+            this.BtnMini.TextLocationOffset = new System.Drawing.Point(0, 0);
+            this.BtnMini.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.BtnMini.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
+            this.BtnMini.Click += new System.EventHandler(this.BtnMin_Click);
+            // 
+            // IconControl
+            // 
+            this.IconControl.Icon = ((System.Drawing.Icon)(resources.GetObject("IconControl.Icon")));
+            this.IconControl.Text = "辅助工具";
+            this.IconControl.Visible = true;
+            this.IconControl.Click += new System.EventHandler(this.IconControl_Click);
+            // 
+            // MenuItem
+            // 
+            this.MenuItem.AutoFocus = false;
+            this.MenuItem.BackColor = System.Drawing.Color.White;
+            this.MenuItem.Borders.BottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.MenuItem.Borders.BottomWidth = 1;
+            this.MenuItem.Borders.LeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.MenuItem.Borders.LeftWidth = 1;
+            this.MenuItem.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.MenuItem.Borders.RightWidth = 1;
+            this.MenuItem.Borders.TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(209)))), ((int)(((byte)(209)))));
+            this.MenuItem.Borders.TopWidth = 1;
+            this.MenuItem.Canvas = ((System.Drawing.Bitmap)(resources.GetObject("MenuItem.Canvas")));
+            this.MenuItem.EnabledMouseWheel = true;
+            ChangeUser.AutoSize = false;
+            ChangeUser.BackColor = System.Drawing.Color.Transparent;
+            ChangeUser.BackgroundImage = null;
+            ChangeUser.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            ChangeUser.BackgroundRender = null;
+            ChangeUser.BitmapCache = false;
+            ChangeUser.BorderPath = null;
+            ChangeUser.BorderRender = null;
+            ChangeUser.Borders.BottomColor = System.Drawing.Color.Empty;
+            ChangeUser.Borders.BottomWidth = 1;
+            ChangeUser.Borders.LeftColor = System.Drawing.Color.Empty;
+            ChangeUser.Borders.LeftWidth = 1;
+            ChangeUser.Borders.RightColor = System.Drawing.Color.Empty;
+            ChangeUser.Borders.RightWidth = 1;
+            ChangeUser.Borders.TopColor = System.Drawing.Color.Empty;
+            ChangeUser.Borders.TopWidth = 1;
+            ChangeUser.CanFocus = true;
+            ChangeUser.ClientRectangle = new System.Drawing.Rectangle(10, 0, 100, 40);
+            ChangeUser.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            ChangeUser.Cursor = System.Windows.Forms.Cursors.Default;
+            ChangeUser.Dock = System.Windows.Forms.DockStyle.None;
+            ChangeUser.Enabled = true;
+            ChangeUser.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ChangeUser.ForeColor = System.Drawing.SystemColors.ControlText;
+            ChangeUser.Height = 40;
+            ChangeUser.IsMoveParentPaint = false;
+            ChangeUser.Left = 10;
+            ChangeUser.Location = new System.Drawing.Point(10, 0);
+            ChangeUser.Margin = new System.Windows.Forms.Padding(0);
+            ChangeUser.Name = "ChangeUser";
+            ChangeUser.ParentInvalidate = true;
+            ChangeUser.ShowBorder = true;
+            ChangeUser.Size = new System.Drawing.Size(100, 40);
+            stringFormat9.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat9.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat9.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat9.Trimming = System.Drawing.StringTrimming.Character;
+            ChangeUser.StringFormat = stringFormat9;
+            ChangeUser.SuspendInvalidate = false;
+            ChangeUser.Tag = null;
+            ChangeUser.Text = "切换用户";
+            ChangeUser.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            ChangeUser.TextPadding = 0;
+            ChangeUser.Top = 0;
+            ChangeUser.Visible = true;
+            ChangeUser.Width = 100;
+            Update.AutoSize = false;
+            Update.BackColor = System.Drawing.Color.Transparent;
+            Update.BackgroundImage = null;
+            Update.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            Update.BackgroundRender = null;
+            Update.BitmapCache = false;
+            Update.BorderPath = null;
+            Update.BorderRender = null;
+            Update.Borders.BottomColor = System.Drawing.Color.Empty;
+            Update.Borders.BottomWidth = 1;
+            Update.Borders.LeftColor = System.Drawing.Color.Empty;
+            Update.Borders.LeftWidth = 1;
+            Update.Borders.RightColor = System.Drawing.Color.Empty;
+            Update.Borders.RightWidth = 1;
+            Update.Borders.TopColor = System.Drawing.Color.Empty;
+            Update.Borders.TopWidth = 1;
+            Update.CanFocus = true;
+            Update.ClientRectangle = new System.Drawing.Rectangle(10, 40, 100, 40);
+            Update.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            Update.Cursor = System.Windows.Forms.Cursors.Default;
+            Update.Dock = System.Windows.Forms.DockStyle.None;
+            Update.Enabled = true;
+            Update.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            Update.ForeColor = System.Drawing.SystemColors.ControlText;
+            Update.Height = 40;
+            Update.IsMoveParentPaint = false;
+            Update.Left = 10;
+            Update.Location = new System.Drawing.Point(10, 40);
+            Update.Margin = new System.Windows.Forms.Padding(0);
+            Update.Name = "Update";
+            Update.ParentInvalidate = true;
+            Update.ShowBorder = true;
+            Update.Size = new System.Drawing.Size(100, 40);
+            stringFormat10.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat10.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat10.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat10.Trimming = System.Drawing.StringTrimming.Character;
+            Update.StringFormat = stringFormat10;
+            Update.SuspendInvalidate = false;
+            Update.Tag = null;
+            Update.Text = "检测更新";
+            Update.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            Update.TextPadding = 0;
+            Update.Top = 40;
+            Update.Visible = true;
+            Update.Width = 100;
+            Setting.AutoSize = false;
+            Setting.BackColor = System.Drawing.Color.Transparent;
+            Setting.BackgroundImage = null;
+            Setting.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            Setting.BackgroundRender = null;
+            Setting.BitmapCache = false;
+            Setting.BorderPath = null;
+            Setting.BorderRender = null;
+            Setting.Borders.BottomColor = System.Drawing.Color.Empty;
+            Setting.Borders.BottomWidth = 1;
+            Setting.Borders.LeftColor = System.Drawing.Color.Empty;
+            Setting.Borders.LeftWidth = 1;
+            Setting.Borders.RightColor = System.Drawing.Color.Empty;
+            Setting.Borders.RightWidth = 1;
+            Setting.Borders.TopColor = System.Drawing.Color.Empty;
+            Setting.Borders.TopWidth = 1;
+            Setting.CanFocus = true;
+            Setting.ClientRectangle = new System.Drawing.Rectangle(10, 80, 100, 40);
+            Setting.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            Setting.Cursor = System.Windows.Forms.Cursors.Default;
+            Setting.Dock = System.Windows.Forms.DockStyle.None;
+            Setting.Enabled = true;
+            Setting.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            Setting.ForeColor = System.Drawing.SystemColors.ControlText;
+            Setting.Height = 40;
+            Setting.IsMoveParentPaint = false;
+            Setting.Left = 10;
+            Setting.Location = new System.Drawing.Point(10, 80);
+            Setting.Margin = new System.Windows.Forms.Padding(0);
+            Setting.Name = "Setting";
+            Setting.ParentInvalidate = true;
+            Setting.ShowBorder = true;
+            Setting.Size = new System.Drawing.Size(100, 40);
+            stringFormat11.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat11.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat11.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat11.Trimming = System.Drawing.StringTrimming.Character;
+            Setting.StringFormat = stringFormat11;
+            Setting.SuspendInvalidate = false;
+            Setting.Tag = null;
+            Setting.Text = "设置   ";
+            Setting.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            Setting.TextPadding = 0;
+            Setting.Top = 80;
+            Setting.Visible = true;
+            Setting.Width = 100;
+            AboutForm.AutoSize = false;
+            AboutForm.BackColor = System.Drawing.Color.Transparent;
+            AboutForm.BackgroundImage = null;
+            AboutForm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            AboutForm.BackgroundRender = null;
+            AboutForm.BitmapCache = false;
+            AboutForm.BorderPath = null;
+            AboutForm.BorderRender = null;
+            AboutForm.Borders.BottomColor = System.Drawing.Color.Empty;
+            AboutForm.Borders.BottomWidth = 1;
+            AboutForm.Borders.LeftColor = System.Drawing.Color.Empty;
+            AboutForm.Borders.LeftWidth = 1;
+            AboutForm.Borders.RightColor = System.Drawing.Color.Empty;
+            AboutForm.Borders.RightWidth = 1;
+            AboutForm.Borders.TopColor = System.Drawing.Color.Empty;
+            AboutForm.Borders.TopWidth = 1;
+            AboutForm.CanFocus = true;
+            AboutForm.ClientRectangle = new System.Drawing.Rectangle(10, 120, 100, 40);
+            AboutForm.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            AboutForm.Cursor = System.Windows.Forms.Cursors.Default;
+            AboutForm.Dock = System.Windows.Forms.DockStyle.None;
+            AboutForm.Enabled = true;
+            AboutForm.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            AboutForm.ForeColor = System.Drawing.SystemColors.ControlText;
+            AboutForm.Height = 40;
+            AboutForm.IsMoveParentPaint = false;
+            AboutForm.Left = 10;
+            AboutForm.Location = new System.Drawing.Point(10, 120);
+            AboutForm.Margin = new System.Windows.Forms.Padding(0);
+            AboutForm.Name = "AboutForm";
+            AboutForm.ParentInvalidate = true;
+            AboutForm.ShowBorder = true;
+            AboutForm.Size = new System.Drawing.Size(100, 40);
+            stringFormat12.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat12.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+            stringFormat12.LineAlignment = System.Drawing.StringAlignment.Center;
+            stringFormat12.Trimming = System.Drawing.StringTrimming.Character;
+            AboutForm.StringFormat = stringFormat12;
+            AboutForm.SuspendInvalidate = false;
+            AboutForm.Tag = null;
+            AboutForm.Text = "关于....";
+            AboutForm.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            AboutForm.TextPadding = 0;
+            AboutForm.Top = 120;
+            AboutForm.Visible = true;
+            AboutForm.Width = 100;
+            NewPng.AutoPlay = true;
+            NewPng.AutoSize = false;
+            NewPng.BackColor = System.Drawing.Color.Transparent;
+            NewPng.BackgroundImage = null;
+            NewPng.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            NewPng.BackgroundRender = null;
+            NewPng.BitmapCache = false;
+            NewPng.BorderPath = null;
+            NewPng.BorderRender = null;
+            NewPng.Borders.BottomColor = System.Drawing.Color.Empty;
+            NewPng.Borders.BottomWidth = 1;
+            NewPng.Borders.LeftColor = System.Drawing.Color.Empty;
+            NewPng.Borders.LeftWidth = 1;
+            NewPng.Borders.RightColor = System.Drawing.Color.Empty;
+            NewPng.Borders.RightWidth = 1;
+            NewPng.Borders.TopColor = System.Drawing.Color.Empty;
+            NewPng.Borders.TopWidth = 1;
+            NewPng.CanFocus = true;
+            NewPng.ClientRectangle = new System.Drawing.Rectangle(65, 55, 20, 20);
+            NewPng.CurrentCursor = System.Windows.Forms.Cursors.Default;
+            NewPng.Cursor = System.Windows.Forms.Cursors.Default;
+            NewPng.Dock = System.Windows.Forms.DockStyle.None;
+            NewPng.Enabled = true;
+            NewPng.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            NewPng.ForeColor = System.Drawing.SystemColors.ControlText;
+            NewPng.Height = 20;
+            NewPng.Image = ((System.Drawing.Image)(resources.GetObject("duiPictureBox2.Image")));
+            NewPng.Images = new System.Drawing.Image[] {
+        ((System.Drawing.Image)(resources.GetObject("duiPictureBox2.Images")))};
+            NewPng.Interval = 100;
+            NewPng.IsMoveParentPaint = false;
+            NewPng.Left = 65;
+            NewPng.Location = new System.Drawing.Point(65, 55);
+            NewPng.Margin = new System.Windows.Forms.Padding(0);
+            NewPng.MultiImageAnimation = false;
+            NewPng.Name = "NewPng";
+            NewPng.ParentInvalidate = true;
+            NewPng.ShowBorder = true;
+            NewPng.Size = new System.Drawing.Size(20, 20);
+            NewPng.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
+            NewPng.SuspendInvalidate = false;
+            NewPng.Tag = null;
+            NewPng.Top = 55;
+            NewPng.Visible = false;
+            NewPng.Width = 20;
+            this.MenuItem.Items.AddRange(new LayeredSkin.DirectUI.DuiBaseControl[] {
+            ChangeUser,
+            Update,
+            Setting,
+            AboutForm,
+            NewPng});
+            this.MenuItem.ItemSize = new System.Drawing.Size(100, 100);
+            this.MenuItem.ListTop = 0;
+            this.MenuItem.Location = new System.Drawing.Point(515, 47);
+            this.MenuItem.Name = "MenuItem";
+            this.MenuItem.Orientation = LayeredSkin.Controls.ListOrientation.Vertical;
+            this.MenuItem.RollSize = 20;
+            this.MenuItem.ScrollBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.MenuItem.ScrollBarColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.MenuItem.ScrollBarHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.MenuItem.ScrollBarWidth = 10;
+            this.MenuItem.ShowScrollBar = true;
+            this.MenuItem.Size = new System.Drawing.Size(120, 181);
+            this.MenuItem.SmoothScroll = false;
+            this.MenuItem.TabIndex = 13;
+            this.MenuItem.Ulmul = false;
+            this.MenuItem.Value = 0D;
+            // 
+            // UploadWindow
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.BackgroundImage = global::_evvaRen.Properties.Resources.bg_720_480;
+            this.ClientSize = new System.Drawing.Size(734, 494);
+            this.Controls.Add(this.MenuItem);
+            this.Controls.Add(this.TitlePanel);
+            this.Controls.Add(this.layeredTabControl1);
+            this.DrawIcon = false;
+            this.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "UploadWindow";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "";
+            this.Load += new System.EventHandler(this.UploadWindow_Load);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
+            this.layeredTabControl1.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.layeredPanel1.ResumeLayout(false);
+            this.layeredPanel1.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
+            this.layeredPanel2.ResumeLayout(false);
+            this.layeredPanel2.PerformLayout();
+            this.TitlePanel.ResumeLayout(false);
+            this.ResumeLayout(false);
 
         }
     }
