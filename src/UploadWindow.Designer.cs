@@ -687,7 +687,7 @@ namespace _evvaRen
             this.lbtnSelectMaterialPath.TextLocationOffset = new System.Drawing.Point(0, 0);
             this.lbtnSelectMaterialPath.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             this.lbtnSelectMaterialPath.TextShowMode = LayeredSkin.TextShowModes.ImageFirst;
-            this.lbtnSelectMaterialPath.Click += new System.EventHandler(this.LayeredButton1_Click);
+            this.lbtnSelectMaterialPath.Click += new System.EventHandler(this.LbtnSelectMaterialPath_Click);
             // 
             // layeredLabel3
             // 
@@ -1846,7 +1846,7 @@ namespace _evvaRen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "";
             this.Load += new System.EventHandler(this.UploadWindow_Load);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.UploadWindow_MouseMove);
             this.layeredTabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.layeredPanel1.ResumeLayout(false);

@@ -359,7 +359,7 @@ namespace _evvaRen
             this.MenuItem.Height = 181;
         }
 
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void UploadWindow_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.X < 515 || e.X > 636 || e.Y > 228 || e.Y < 9)
             {
@@ -544,8 +544,7 @@ namespace _evvaRen
 
                         lsDireLength = DirectoryAction.GetToDireFileSizeCount(item.FullName, SearchOption.AllDirectories, new string[] { "*.3VJ","*.jpg","*.xml", "*.png", "*.bmp" });
 
-                        string sAccount = UserAuth.UserName;
-                        if (sAccount == "largeuser01")
+                        if (UserAuth.UserName == "largeuser01")
                         {
                             if (lsDireLength > 2097152)
                             {
@@ -614,8 +613,7 @@ namespace _evvaRen
 
                             lsDireLength = DirectoryAction.GetToDireFileSizeCount(item.FullName, SearchOption.AllDirectories, new string[] { "*.3VJ", "*.jpg", "*.xml", "*.png", "*.bmp", "*.svj", "*.a3d" });
 
-                            string sAccount = UserAuth.UserName;
-                            if (sAccount == "largeuser01")
+                            if (UserAuth.UserName == "largeuser01")
                             {
                                 if (lsDireLength > 20971520)
                                 {
@@ -732,8 +730,8 @@ namespace _evvaRen
                     int height = bm.Height;
                     bm.Dispose();
 
-                    int newwidth = GetValue(width);
-                    int newheight = GetValue(height);
+                    int newwidth = NearestPowerOfTwoSize(width);
+                    int newheight = NearestPowerOfTwoSize(height);
 
                     if (newwidth != width || newheight != height)
                     {
@@ -815,7 +813,7 @@ namespace _evvaRen
             return errstr;
         }
 
-        public int GetValue(int value)
+        public int NearestPowerOfTwoSize(int value)
         {
             if (value > 1024)
             {

@@ -418,10 +418,10 @@ namespace _evvaRen
                             // Each immediate subfolder is one model, named after the folder. Files
                             // directly in the source folder are ignored.
                             DirectoryInfo folder = new DirectoryInfo(sPath);
-                            DirectoryInfo[] fileInfos = folder.GetDirectories();
-                            for (int i = 0; i < fileInfos.Length; i++)
+                            DirectoryInfo[] subFolders = folder.GetDirectories();
+                            for (int i = 0; i < subFolders.Length; i++)
                             {
-                                var dir = fileInfos[i];
+                                var dir = subFolders[i];
                                 model = new ExcleModel();
                                 model.Name = dir.Name;
                                 FileInfo[] files = dir.GetFiles("*.size");
@@ -433,12 +433,12 @@ namespace _evvaRen
                                     // X width X height. For example, 1200X600X750.size gives 1200,
                                     // 600 and 750. An uppercase or lowercase x splits the values; a name
                                     // with fewer than three values leaves the dimensions blank.
-                                    string[] a = files[0].Name.Substring(0, files[0].Name.LastIndexOf('.')).Split('X', 'x');
-                                    if (a.Length >= 3)
+                                    string[] sizes = files[0].Name.Substring(0, files[0].Name.LastIndexOf('.')).Split('X', 'x');
+                                    if (sizes.Length >= 3)
                                     {
-                                        model.Length = a[0];
-                                        model.Width = a[1];
-                                        model.Height = a[2];
+                                        model.Length = sizes[0];
+                                        model.Width = sizes[1];
+                                        model.Height = sizes[2];
                                     }
                                 }
                                 list.Add(model);
@@ -542,18 +542,18 @@ namespace _evvaRen
                         #endregion
                         break;
                     case "XML":
-                        DirectoryInfo file1 = new DirectoryInfo(sPath);
+                        DirectoryInfo sourceFolder = new DirectoryInfo(sPath);
 
                         // Unlike the texture case, this check is case-sensitive. Any folder not
                         // named exactly SVJ gets an SVJ subfolder, and its top-level files are
                         // moved into it.
-                        if (file1.Name != "SVJ")
+                        if (sourceFolder.Name != "SVJ")
                         {
-                            sPath = file1.FullName + "\\" + "SVJ";
+                            sPath = sourceFolder.FullName + "\\" + "SVJ";
                             //生成SVJ目录
                             Directory.CreateDirectory(sPath);
 
-                            var fileInfos = file1.GetFiles("*.*");
+                            var fileInfos = sourceFolder.GetFiles("*.*");
                             for (int i = 0; i < fileInfos.Length; i++)
                             {
                                 //文件剪切移动
@@ -731,7 +731,7 @@ namespace _evvaRen
                     // row i, one past the last written row.
                     foreach (IDataValidation dataValidation in dataValidations)
                     {
-                        CellRangeAddress range = ((HSSFDataValidation)dataValidation).Regions.CellRangeAddresses.Last();
+                        CellRangeAddress range = dataValidation.Regions.CellRangeAddresses.Last();
                         range.LastRow = i; //CellRangeAddress类型中有个名为LastRow的参数，
                                            //这是用来表示数据验证的最后一行，将这个参数改为实际写入的最后一行
                     }
@@ -799,7 +799,7 @@ namespace _evvaRen
                     }
                     foreach (IDataValidation dataValidation in dataValidations)
                     {
-                        CellRangeAddress range = ((HSSFDataValidation)dataValidation).Regions.CellRangeAddresses.Last();
+                        CellRangeAddress range = dataValidation.Regions.CellRangeAddresses.Last();
                         range.LastRow = i; //CellRangeAddress类型中有个名为LastRow的参数，
                     }
                     MemoryStream ms = new MemoryStream();

@@ -389,8 +389,7 @@ namespace _evvaRen
         private void Lbl_MouseClick(object sender, DuiMouseEventArgs e)
         {
             DuiLabel lbl = (DuiLabel)sender;
-            string TagChange = lbl.Name;
-            switch (TagChange)
+            switch (lbl.Name)
             {
                 case "ChangeUser":
                     // Clearing the saved auth code means the login form that opens next asks for
@@ -479,7 +478,7 @@ namespace _evvaRen
         /// MainForm.UploadPath, which is read back into the path box the next time this window
         /// loads.
         /// </summary>
-        private void LayeredButton1_Click(object sender, EventArgs e)
+        private void LbtnSelectMaterialPath_Click(object sender, EventArgs e)
         {
             filedialog.SelectedPath = TxtPath.Text;
             if (filedialog.ShowDialog() == DialogResult.OK)

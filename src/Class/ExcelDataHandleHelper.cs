@@ -70,10 +70,10 @@ namespace _evvaRen.Class
                 string strBrand = GetStringValueByColumnName(row, "品牌");
                 // Substring match on the name; the first matching brand wins. A blank 品牌 cell
                 // matches no brand.
-                CategoryNew parent = string.IsNullOrEmpty(strBrand) ? null : GlobalVariable.Brands.Find(t => t.CategoryName.Contains(strBrand));
+                CategoryNew brand = string.IsNullOrEmpty(strBrand) ? null : GlobalVariable.Brands.Find(t => t.CategoryName.Contains(strBrand));
                 // -1 marks a brand that was not found; the list may also be empty if loading
                 // failed.
-                value.BrandId = parent == null ? -1 : parent.CategoryId;
+                value.BrandId = brand == null ? -1 : brand.CategoryId;
             }
             value.RetailPrice = GetIntValueByColumnName(row, "零售价");
             value.CostPrice = GetIntValueByColumnName(row, "出厂价");
@@ -92,20 +92,20 @@ namespace _evvaRen.Class
             {
                 string strStyle = GetStringValueByColumnName(row, "风格");
                 // Same substring rule as brands: a blank 风格 or no match gives -1.
-                CategoryNew parent = string.IsNullOrEmpty(strStyle) ? null : GlobalVariable.Styles.Find(t => t.CategoryName.Contains(strStyle));
-                value.Style = parent == null ? -1 : parent.CategoryId;
+                CategoryNew style = string.IsNullOrEmpty(strStyle) ? null : GlobalVariable.Styles.Find(t => t.CategoryName.Contains(strStyle));
+                value.Style = style == null ? -1 : style.CategoryId;
             }
             // The 产品色调ID text is used unchanged, with no check that it is numeric.
-            string styleIdStr = GetStringValueByColumnName(row, "产品色调ID");
-            if (string.IsNullOrEmpty(styleIdStr))
+            string colorIdStr = GetStringValueByColumnName(row, "产品色调ID");
+            if (string.IsNullOrEmpty(colorIdStr))
             {
                 string strColor = GetStringValueByColumnName(row, "颜色");
                 // A blank 颜色 matches no colour and gives "-1".
-                CategoryNew parent = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
-                value.Color = parent == null ? "-1" : parent.CategoryId.ToString();;
+                CategoryNew color = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
+                value.Color = color == null ? "-1" : color.CategoryId.ToString();;
             } else
             {
-                value.Color = styleIdStr;
+                value.Color = colorIdStr;
             }
             string joinOfferStr = GetStringValueByColumnName(row, "参与报价");
             // Only the exact text 是 counts as yes; anything else gives 0.
@@ -181,21 +181,21 @@ namespace _evvaRen.Class
             value.PlaceRule = AppConfig.PlaceRuleDictionary.ContainsKey(placeRuleStr) ? AppConfig.PlaceRuleDictionary[placeRuleStr] : string.Empty;
             string materialProperty = GetStringValueByColumnName(row, "材质属性");
             // Exact name match, unlike the substring match used for colours; no match gives "-1".
-            DictItem parent = GlobalVariable.DesignMaterialPropertys.Find(t => t.ItemName == materialProperty);
-            value.Property = parent == null ? "-1" : parent.ItemCode;
+            DictItem property = GlobalVariable.DesignMaterialPropertys.Find(t => t.ItemName == materialProperty);
+            value.Property = property == null ? "-1" : property.ItemCode;
             // For factory users this calls the service once per row. A service failure throws and
             // aborts the row.
             value.BelongType = (GlobalVariable.UserType == UserTypeEnum.Factory) && ServiceBLLHelper.IsCRMUser(GlobalVariable.GlobalTicket.AuthCode) ? "2" : "1";
-            string styleIdStr = GetStringValueByColumnName(row, "产品色调ID");
-            if (string.IsNullOrEmpty(styleIdStr))
+            string colorIdStr = GetStringValueByColumnName(row, "产品色调ID");
+            if (string.IsNullOrEmpty(colorIdStr))
             {
                 string strColor = GetStringValueByColumnName(row, "颜色");
-                CategoryNew parent1 = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
-                value.Color = parent1 == null ? "-1" : parent1.CategoryId.ToString();
+                CategoryNew color = string.IsNullOrEmpty(strColor) ? null : GlobalVariable.Colors.Find(t => t.CategoryName.Contains(strColor));
+                value.Color = color == null ? "-1" : color.CategoryId.ToString();
             }
             else
             {
-                value.Color = styleIdStr;
+                value.Color = colorIdStr;
             }
             value.IShasProduct = 0;
             value.FreeCategoryId = 0;

@@ -301,10 +301,10 @@ namespace _evvaRen.Class
         /// </summary>
         static void InspectMap(string DirectoryName, ref List<string> OutputList)
         {
-            string RootDirectory = RootPath + "\\" + DirectoryAction._svjFolderName + "\\" + DirectoryName;
+            string svjDirectory = RootPath + "\\" + DirectoryAction._svjFolderName + "\\" + DirectoryName;
 
             //检查文件夹是否存在
-            if (Directory.Exists(RootDirectory) == false)
+            if (Directory.Exists(svjDirectory) == false)
             {
                 OutputList.Add("SVJ文件夹中缺少文件夹【" + DirectoryName + "】，请检查上传目录！");
                 return;
@@ -351,16 +351,16 @@ namespace _evvaRen.Class
                     OutputList.Add(tempError);
                 }
                 // 添加对3vj文件名称的验证
-                var childDir3D = dir.GetFiles("*.3vj");
-                for (int i = 0; i < childDir3D.Length; i++)
+                var files3vj = dir.GetFiles("*.3vj");
+                for (int i = 0; i < files3vj.Length; i++)
                 {
                     string err = "";
-                    if (!CheckFileName(childDir3D[i].Name, out err))
+                    if (!CheckFileName(files3vj[i].Name, out err))
                     {
                         // A false result always comes with a non-empty list of characters, so this
                         // guard never drops a failure.
                         if (!string.IsNullOrEmpty(err))
-                            OutputList.Add(string.Format("文件{0}的名称包含以下特殊字符{1}", childDir3D[i].Name, err));
+                            OutputList.Add(string.Format("文件{0}的名称包含以下特殊字符{1}", files3vj[i].Name, err));
                     }
                 }
 
@@ -389,14 +389,14 @@ namespace _evvaRen.Class
                 OutputList.Add(tempError);
             }
             // 添加对3ar文件名称的验证
-            var childDir = dir.GetFiles("*." + DirectoryAction._renderFolderName);
-            for (int i = 0; i < childDir.Length; i++)
+            var renderFiles = dir.GetFiles("*." + DirectoryAction._renderFolderName);
+            for (int i = 0; i < renderFiles.Length; i++)
             {
                 string err = "";
-                if (!CheckFileName(childDir[i].Name, out err))
+                if (!CheckFileName(renderFiles[i].Name, out err))
                 {
                     if (!string.IsNullOrEmpty(err))
-                        OutputList.Add(string.Format("文件{0}的名称包含以下特殊字符{1}", childDir[i].Name, err));
+                        OutputList.Add(string.Format("文件{0}的名称包含以下特殊字符{1}", renderFiles[i].Name, err));
                 }
             }
 
@@ -439,9 +439,8 @@ namespace _evvaRen.Class
         private static bool CheckFileName(string input, out string err)
         {
             bool isSuccess = true;
-            var operationalCharacter = AppConfig.operationalCharacter;
             err = "";
-            foreach (var item in operationalCharacter)
+            foreach (var item in AppConfig.operationalCharacter)
             {
                 if (input.IndexOf(item) > -1)
                 {
