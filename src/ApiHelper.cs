@@ -51,10 +51,9 @@ namespace _evvaRen
             {
                 try
                 {
-                    Dictionary<string, object> netResult = new Dictionary<string, object>();
                     // A reply that is not a JSON object, or that has no Status key, throws here
                     // and is counted as a failed try.
-                    netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address));
+                    Dictionary<string, object> netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address));
                     code = Convert.ToString(netResult["Status"]).Trim();
 
                     string stringMsg;
@@ -123,8 +122,7 @@ namespace _evvaRen
             {
                 try
                 {
-                     Dictionary<string, object> netResult = new Dictionary<string, object>();
-                    netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address));
+                    Dictionary<string, object> netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address));
                     code = Convert.ToString(netResult["Status"]).Trim();
 
                     string stringMsg;
@@ -134,10 +132,9 @@ namespace _evvaRen
                         case "200":
                             stringMsg = Convert.ToString(netResult["JSON"]).Trim();
 
-                            Dictionary<string, object> countData = new Dictionary<string, object>();
                             // A "null" or empty payload is not handled specially here; it fails
                             // when the keys are read below and counts as a failed try.
-                            countData = JsonConvert.DeserializeObject<Dictionary<string, object>>(stringMsg);
+                            Dictionary<string, object> countData = JsonConvert.DeserializeObject<Dictionary<string, object>>(stringMsg);
                             string infostr = Convert.ToString(countData["ReturnList"]).Trim();
                             // records is set before the list is parsed, so a later failure on this
                             // try can leave a count with no returned list.
@@ -186,8 +183,7 @@ namespace _evvaRen
             {
                 try
                 {
-                     Dictionary<string, object> netResult = new Dictionary<string, object>();
-                    netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data,address));
+                    Dictionary<string, object> netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data,address));
                     code = Convert.ToString(netResult["Status"]).Trim();
 
                     string stringMsg;
@@ -233,8 +229,7 @@ namespace _evvaRen
             {
                 try
                 {
-                    Dictionary<string, object> netResult = new Dictionary<string, object>();
-                    netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address,ref jsonData));
+                    Dictionary<string, object> netResult = JsonConvert.DeserializeObject<Dictionary<string, object>>(NetRequestApi.NetRequest.PostApi(className + "/" + methoName, data, address,ref jsonData));
                     code = Convert.ToString(netResult["Status"]).Trim();
 
                     string stringMsg;

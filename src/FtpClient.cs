@@ -434,8 +434,7 @@ namespace _evvaRen
         /// </summary>
         public static Boolean IsConnectInternet()
         {
-            int Description = 0;
-            return InternetGetConnectedState(Description, 0);
+            return InternetGetConnectedState(0, 0);
         }
 
         #region OldCodeFtp

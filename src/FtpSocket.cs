@@ -64,13 +64,13 @@ namespace _evvaRen
         /// <summary>
         /// 上传成功之后回调函数
         /// </summary>
-        public delegate void DoFunction(ServiceData tb);
+        public delegate void DoFunction(ServiceData serviceData);
 
         public DoFunction SuccessFunction;
         public delegate void ShowMessage(string msg);
 
         public ShowMessage Show;
-        public ServiceData tb;
+        public ServiceData serviceData;
 
         public DirectoryInfo tempDirInfo;
 
@@ -101,8 +101,7 @@ namespace _evvaRen
                 // Filepath is a file path; wrapping it as a folder makes Parent the file's
                 // containing folder, which is deleted after upload.
                 this.tempDirInfo = new DirectoryInfo(Filepath);
-                FileInfo file = new FileInfo(Filepath);
-                Filesize = file.Length;
+                Filesize = new FileInfo(Filepath).Length;
             }
             Show = TipMsg;
         }
@@ -149,10 +148,9 @@ namespace _evvaRen
                     Show(ex.Message);
                     return 9;
                 }
-                string head = System.Text.Encoding.GetEncoding("GB2312").GetString(buff, 0, length);
                 // A read that fills the 1024-byte buffer, or that does not yet end a line, is
                 // treated as unfinished and joined with the next read before parsing.
-                MsgTemp += head;//返回的信息
+                MsgTemp += System.Text.Encoding.GetEncoding("GB2312").GetString(buff, 0, length);//返回的信息
                 //如果没有读完一帧数据，则继续读
                 if (length >= buff.Length || (length > 0 && !MsgTemp.EndsWith("\n"))) continue;
 
@@ -250,7 +248,7 @@ namespace _evvaRen
                             while ((reads = fs.Read(buff, 0, buff.Length)) > 0)
                             {
                                 FileSocket.Send(buff, reads, SocketFlags.None);
-                                Interlocked.Add(ref UploadSize, (long)reads); //上传进度条文件大小
+                                Interlocked.Add(ref UploadSize, reads); //上传进度条文件大小
                             }
                         }
                         finally
@@ -274,22 +272,22 @@ namespace _evvaRen
                             }
                             // An existing upload queue entry is rewritten with the server filled
                             // in; otherwise the server is added under its own key.
-                            if (tb.Params.ContainsKey("jsonUploadFileQueue"))
+                            if (serviceData.Params.ContainsKey("jsonUploadFileQueue"))
                             {
 
-                                UploadFileQueue uploadFileQueue = JsonConvert.DeserializeObject<UploadFileQueue>(tb.Params["jsonUploadFileQueue"].ToString());
+                                UploadFileQueue uploadFileQueue = JsonConvert.DeserializeObject<UploadFileQueue>(serviceData.Params["jsonUploadFileQueue"].ToString());
                                 uploadFileQueue.FtpServer = conn;
 
-                                tb.Params.Remove("jsonUploadFileQueue");
-                                tb.Params.Add("jsonUploadFileQueue", JsonConvert.SerializeObject(uploadFileQueue));
+                                serviceData.Params.Remove("jsonUploadFileQueue");
+                                serviceData.Params.Add("jsonUploadFileQueue", JsonConvert.SerializeObject(uploadFileQueue));
                             }
                             else
                             {
-                                tb.Params.Add("ftpServer", conn);
+                                serviceData.Params.Add("ftpServer", conn);
                             }
 
 
-                            this.SuccessFunction(tb);
+                            this.SuccessFunction(serviceData);
                         }
                         // Deletes the whole folder that holds the uploaded file, recursively, for
                         // every upload type except MAX.
@@ -346,7 +344,7 @@ namespace _evvaRen
                     // other commands use GB2312.
                     if (Regex.IsMatch(string.Format("STOR {0}\r\n", FileName), "[\u4e00-\u9fa5]+"))
                     {
-                        msg = System.Text.Encoding.UTF8.GetBytes(string.Format("STOR {0}\r\n", FileName).ToCharArray());
+                        msg = System.Text.Encoding.UTF8.GetBytes(string.Format("STOR {0}\r\n", FileName));
                     }
                     else
                     {
@@ -372,13 +370,13 @@ namespace _evvaRen
         }
 
         /// <summary>
-        /// Must be called before Start for the callback to run; tb is only read when a callback is
+        /// Must be called before Start for the callback to run; serviceData is only read when a callback is
         /// set.
         /// </summary>
         public void SetSuccessFunction(DoFunction function, ServiceData Params)
         {
             this.SuccessFunction = function;
-            this.tb = Params;
+            this.serviceData = Params;
         }
 
         /// <summary>

@@ -236,7 +236,7 @@ namespace _evvaRen
                 case "UploadTool":
                     // The upload and CAD tools open only in online mode. Otherwise an error
                     // message is shown and this form stays open.
-                    if (UserAuth.IsLogin == LoginType.Online)
+                    if (UserAuth.LoginState == LoginType.Online)
                     {
                         Close();
                         UploadWindow uploadWin = new UploadWindow();
@@ -254,7 +254,7 @@ namespace _evvaRen
                     p.Dispose();
                     break;
                 case "CadTool":
-                    if (UserAuth.IsLogin == LoginType.Online)
+                    if (UserAuth.LoginState == LoginType.Online)
                     {
                         Close();
                         CadForm cadForm = new CadForm();

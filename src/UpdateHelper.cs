@@ -11,16 +11,16 @@ namespace _evvaRen
         public static void CheckVersion()
         {
             string version = IniHelper.staticReadValue("General", "version", AppConfig.LocalVersionFile, 100);
-            string curVersion = ApiHelper.GetToolVersion();
+            string serverVersion = ApiHelper.GetToolVersion();
             Version local, server;
-            if (Version.TryParse(version, out local) && Version.TryParse(curVersion, out server) ? local < server : version.CompareTo(curVersion) < 0)
+            if (Version.TryParse(version, out local) && Version.TryParse(serverVersion, out server) ? local < server : version.CompareTo(serverVersion) < 0)
             {
-                AppConfig.CurrentVersion = version.ToString();
-                AppConfig.NewVersion = curVersion;
+                AppConfig.CurrentVersion = version;
+                AppConfig.NewVersion = serverVersion;
             }
             else
             {
-                AppConfig.CurrentVersion = version.ToString();
+                AppConfig.CurrentVersion = version;
                 AppConfig.NewVersion = string.Empty;
             }
         }

@@ -18,7 +18,7 @@ namespace _evvaRen
         public static string AuthCode { get; set; }
         public static string UserId { get; set; }
 
-        public static LoginType IsLogin
+        public static LoginType LoginState
         {
             get
             {

@@ -86,23 +86,23 @@ namespace _evvaRen.Models
                     // Convert.ToInt32(null) gives 0. A non-numeric string throws FormatException,
                     // and a value outside the Int32 range throws OverflowException. For example,
                     // "12" becomes 12.
-                    case "categoryid": this.CategoryId = (Int32)Convert.ToInt32(value); break;
+                    case "categoryid": this.CategoryId = Convert.ToInt32(value); break;
                     // Convert.ToString(null) gives an empty string, so setting a string property
                     // through the indexer never stores null.
-                    case "categoryname": this.CategoryName = (String)Convert.ToString(value); break;
-                    case "parentid": this.ParentId = (Int32)Convert.ToInt32(value); break;
-                    case "leftvalue": this.LeftValue = (Int32)Convert.ToInt32(value); break;
-                    case "rightvalue": this.RightValue = (Int32)Convert.ToInt32(value); break;
-                    case "isdelete": this.IsDelete = (Int32)Convert.ToInt32(value); break;
-                    case "organid": this.OrganId = (String)Convert.ToString(value); break;
-                    case "module": this.Module = (String)Convert.ToString(value); break;
-                    case "categorycode": this.CategoryCode = (String)Convert.ToString(value); break;
-                    case "imagepath": this.ImagePath = (String)Convert.ToString(value); break;
-                    case "sortcode": this.SortCode = (Int32)Convert.ToInt32(value); break;
-                    case "expanddata": this.ExpandData = (String)Convert.ToString(value); break;
-                    case "objectid": this.ObjectId = (String)Convert.ToString(value); break;
-                    case "objecttype": this.ObjectType = (String)Convert.ToString(value); break;
-                    case "categorydescribe": this.CategoryDescribe = (String)Convert.ToString(value); break;
+                    case "categoryname": this.CategoryName = Convert.ToString(value); break;
+                    case "parentid": this.ParentId = Convert.ToInt32(value); break;
+                    case "leftvalue": this.LeftValue = Convert.ToInt32(value); break;
+                    case "rightvalue": this.RightValue = Convert.ToInt32(value); break;
+                    case "isdelete": this.IsDelete = Convert.ToInt32(value); break;
+                    case "organid": this.OrganId = Convert.ToString(value); break;
+                    case "module": this.Module = Convert.ToString(value); break;
+                    case "categorycode": this.CategoryCode = Convert.ToString(value); break;
+                    case "imagepath": this.ImagePath = Convert.ToString(value); break;
+                    case "sortcode": this.SortCode = Convert.ToInt32(value); break;
+                    case "expanddata": this.ExpandData = Convert.ToString(value); break;
+                    case "objectid": this.ObjectId = Convert.ToString(value); break;
+                    case "objecttype": this.ObjectType = Convert.ToString(value); break;
+                    case "categorydescribe": this.CategoryDescribe = Convert.ToString(value); break;
                     default: break;
                 }
             }

@@ -27,10 +27,8 @@ namespace _evvaRen.Models
         {
             // Only the parameters are URL-encoded; command is inserted as-is. For example, command
             // "q" with Params {a:1} gives "command=q&params=%7b%22a%22%3a1%7d".
-            string result = "";
-            result = "command=" + command + "&params=";
-            String Json = JsonConvert.SerializeObject(Params);
-            result += HttpUtility.UrlEncode(Json);
+            string result = "command=" + command + "&params=";
+            result += HttpUtility.UrlEncode(JsonConvert.SerializeObject(Params));
             return result;
         }
 

@@ -24,7 +24,6 @@ namespace NetRequestApi
             {
                 address = "http://127.0.0.1/QM.axd";
             }
-            ASCIIEncoding encoding = new ASCIIEncoding();
             string postData = "command=" + url;
             string json;
             if (data != null)
@@ -39,7 +38,6 @@ namespace NetRequestApi
 
             postData += "&params=" + JsonConvert.SerializeObject(data);
 
-            byte[] requestByte = encoding.GetBytes(postData);
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(address + "?" + postData);
             httpWebRequest.Method = "GET";
             httpWebRequest.ContentType = "application/x-www-form-urlencoded";
@@ -165,25 +163,17 @@ namespace NetRequestApi
         {
             try
             {
-                string strY = DateTime.Now.ToString("yyyy");
-                string strM = DateTime.Now.ToString("MM");
-                string strD = DateTime.Now.ToString("dd");
-                string strH = DateTime.Now.ToString("HH");
-
-                string file_dir = Directory.GetCurrentDirectory();
-
-                string Folder1 = "D:/Log";
+                string logFolder = "D:/Log";
 
                 //判断是否存在
-                if (Directory.Exists(Folder1))
+                if (Directory.Exists(logFolder))
                 {
                 }
                 else
                 {
-                    Directory.CreateDirectory(Folder1);
+                    Directory.CreateDirectory(logFolder);
                 }
-                string[] str = { strLog };
-                File.AppendAllLines(Folder1 + "/" + fileName + ".log", str, Encoding.UTF8);
+                File.AppendAllLines(logFolder + "/" + fileName + ".log", new[] { strLog }, Encoding.UTF8);
             }
             catch (Exception)
             {

@@ -1,5 +1,5 @@
 #!/usr/bin/python3
-# Stands in for the remote services the client talks to (shared/docs/SERVER.md): the command service
+# Stands in for the remote services the client talks to: the command service
 # at ServiceUrl / Web3DWebSite (POST /web3d.axd), the business service behind its System/HttpsProxy
 # command, the FTP upload server and the plug-in downloads (MaxPlug_Path, PavePlug_Path).
 # Start: /usr/bin/python3 stubs/server/server.py   -- prints "ready" once listening; SIGTERM stops it.
