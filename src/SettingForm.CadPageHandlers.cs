@@ -11,12 +11,12 @@ namespace _evvaRen
     public partial class SettingForm : LayeredForm
     {
         /// <summary>
-        /// Accepts digits, backspace ((char)8) and Enter; any other key shows an error and clears
+        /// Accepts digits, backspace (Keys.Back) and Enter; any other key shows an error and clears
         /// every character already typed into the box.
         /// </summary>
         private void FontSize_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != '\r')
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '\r')
             {
                 e.Handled = true;
                 // With an empty box there is nothing to clear, so a bad key is ignored without
@@ -25,8 +25,7 @@ namespace _evvaRen
                 {
                     return;
                 }
-                MsgWindow win = new MsgWindow(MsgType.error, "输入内容必须为数字");
-                win.Show();
+                new MsgWindow(MsgType.error, "输入内容必须为数字").Show();
                 ((DuiTextBox)sender).Controls.Clear();
             }
         }

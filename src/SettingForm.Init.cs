@@ -29,7 +29,7 @@ namespace _evvaRen
                 Text = "CAD路径：   设置CAD主程序路径",
                 TextAlign = ContentAlignment.MiddleLeft,
                 Location = new Point(40, 32),
-                Font = this._font1
+                Font = this._cadPageFont
             };
             //加入ListBox
             DuiBaseControl duibc_1 = new DuiBaseControl();
@@ -74,7 +74,7 @@ namespace _evvaRen
                 Radius = 10,
                 ShowBorder = true,
                 Size = new Size(100, 32),
-                Font = this._font1,
+                Font = this._cadPageFont,
                 Location = new Point(40, 0)
             };
             // Clicking this button is the path's only input.

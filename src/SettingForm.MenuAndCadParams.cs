@@ -153,8 +153,7 @@ namespace _evvaRen
             // NoFontColor is read as comma-separated "R,G,B", for example "255,0,0" gives red.
             // Fewer than three parts throw, and values outside 0-255 make FromArgb throw.
             string[] color = NoFontColor.Split(',');
-            Color c = Color.FromArgb(Convert.ToInt32(color[0]), Convert.ToInt32(color[1]), Convert.ToInt32(color[2]));
-            btnNoFontColor.BackColor = c;
+            btnNoFontColor.BackColor = Color.FromArgb(Convert.ToInt32(color[0]), Convert.ToInt32(color[1]), Convert.ToInt32(color[2]));
             GroupFontSize.Text = param.GroupFontSize.ToString();
             UnitFontSize.Text = param.UnitFontSize.ToString();
             TopStyle.Text = param.TopStyle;

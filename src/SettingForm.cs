@@ -23,8 +23,8 @@ namespace _evvaRen
 {
     public partial class SettingForm : LayeredForm
     {
-        private Font _font = new Font("微软雅黑", 11f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-        private Font _font1 = new Font("SimSun", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+        private Font _font = new Font("微软雅黑", 11f, FontStyle.Regular, GraphicsUnit.Point, 134);
+        private Font _cadPageFont = new Font("SimSun", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
         private System.Timers.Timer timer_update = new System.Timers.Timer();
 
         private List<LayeredListBox> lbList;
@@ -164,15 +164,14 @@ namespace _evvaRen
         private void DownLoad_MouseClick(object sender, DuiMouseEventArgs e)
         {
             lbPlug.Items[1].Visible = false;
-            index = 1;
+            downloadItemIndex = 1;
             Task.Factory.StartNew(delegate
             {
                 try
                 {
                     Invoke(new Action(ShowDownLoadingImage));
-                    RegistryKey localMachine = Registry.LocalMachine;
-                    localMachine = localMachine.OpenSubKey("SOFTWARE\\Autodesk\\3dsMax\\16.0");
-                    if (localMachine == null)
+                    RegistryKey maxKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Autodesk\\3dsMax\\16.0");
+                    if (maxKey == null)
                     {
                         Invoke(new Action(delegate
                         {
@@ -183,15 +182,15 @@ namespace _evvaRen
                         }));
                         return;
                     }
-                    string text = localMachine.GetValue("Installdir") + "";
-                    if (string.IsNullOrEmpty(text))
+                    string maxInstallDir = maxKey.GetValue("Installdir") + "";
+                    if (string.IsNullOrEmpty(maxInstallDir))
                     {
                         Invoke(new Action(delegate
                         {
-                            MsgWindow msgWindow2 = new MsgWindow(MsgType.warning, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
+                            MsgWindow msgWindow = new MsgWindow(MsgType.warning, "检测到[3dMax]程序尚未安装,请先安装后再下载.");
                             lbPlug.Items[1].Visible = true;
                             HideDownLoadingImage();
-                            msgWindow2.ShowDialog();
+                            msgWindow.ShowDialog();
                         }));
                         return;
                     }
@@ -199,19 +198,19 @@ namespace _evvaRen
                     using (WebResponse webResponse = WebRequest.Create(AppConfig.MaxPlug_Path).GetResponse())
                     {
                         Stream responseStream = webResponse.GetResponseStream();
-                        using (Stream stream = new FileStream(text + "scripts.zip", FileMode.Create))
+                        using (Stream stream = new FileStream(maxInstallDir + "scripts.zip", FileMode.Create))
                         {
-                            byte[] array = new byte[1024];
-                            int num = responseStream.Read(array, 0, array.Length);
-                            while (num > 0)
+                            byte[] buffer = new byte[1024];
+                            int read = responseStream.Read(buffer, 0, buffer.Length);
+                            while (read > 0)
                             {
-                                stream.Write(array, 0, num);
-                                num = responseStream.Read(array, 0, array.Length);
+                                stream.Write(buffer, 0, read);
+                                read = responseStream.Read(buffer, 0, buffer.Length);
                             }
                         }
                         try
                         {
-                            string startPath = text;
+                            string startPath = maxInstallDir;
                             if (!startPath.EndsWith("\\"))
                             {
                                 startPath += "\\";
@@ -237,17 +236,15 @@ namespace _evvaRen
                         catch (Exception)
                         {
                         }
-                        FileInfo fileInfo = new FileInfo(text + "scripts.zip");
-                        ZipHelper zipHelper = new ZipHelper();
-                        if (zipHelper.DeCompressionZip(fileInfo.FullName, text))
+                        FileInfo fileInfo = new FileInfo(maxInstallDir + "scripts.zip");
+                        if (new ZipHelper().DeCompressionZip(fileInfo.FullName, maxInstallDir))
                         {
                             fileInfo.Delete();
                             Invoke(new Action(delegate
                             {
                                 lbPlug.Items[1].Visible = true;
                                 HideDownLoadingImage();
-                                MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
-                                msgWindow3.ShowDialog();
+                                new MsgWindow(MsgType.confirm, "安装成功.").ShowDialog();
                             }));
                         }
                         else
@@ -261,14 +258,14 @@ namespace _evvaRen
                         }));
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     Invoke(new Action(delegate
                     {
-                        MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
+                        MsgWindow msgWindow = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex.ToString());
                         lbPlug.Items[1].Visible = true;
                         HideDownLoadingImage();
-                        msgWindow4.ShowDialog();
+                        msgWindow.ShowDialog();
                     }));
                 }
             });
@@ -345,9 +342,8 @@ namespace _evvaRen
         private void DownLoadCadPlugin_MouseClick(object sender, DuiMouseEventArgs e)
         {
             lbPlug.Items[6].Visible = false;
-            index = 6;
-            string path = string.Empty;
-            path = GetCad2014PathByRegistry();
+            downloadItemIndex = 6;
+            string path = GetCad2014PathByRegistry();
             if (string.IsNullOrEmpty(path))
             {
                 if (FileDialogCad2014.ShowDialog() == DialogResult.OK)//打开对话框
@@ -383,32 +379,30 @@ namespace _evvaRen
                         Stream responseStream = webResponse.GetResponseStream();
                         using (Stream stream = new FileStream(path + "paveplugs.zip", FileMode.Create))
                         {
-                            byte[] array = new byte[1024];
-                            int num = responseStream.Read(array, 0, array.Length);
-                            while (num > 0)
+                            byte[] buffer = new byte[1024];
+                            int read = responseStream.Read(buffer, 0, buffer.Length);
+                            while (read > 0)
                             {
-                                stream.Write(array, 0, num);
-                                num = responseStream.Read(array, 0, array.Length);
+                                stream.Write(buffer, 0, read);
+                                read = responseStream.Read(buffer, 0, buffer.Length);
                             }
                         }
                         CheckPathAuthority(path);
                         FileInfo fileInfo = new FileInfo(path + "paveplugs.zip");
-                        ZipHelper zipHelper = new ZipHelper();
-                        if (zipHelper.DeCompressionZip(fileInfo.FullName, path))
+                        if (new ZipHelper().DeCompressionZip(fileInfo.FullName, path))
                         {
                             fileInfo.Delete();
-                            string text2 = path + "acad.lsp";
+                            string acadLspPath = path + "acad.lsp";
                             string contents = "(defun S::STARTUP();\r\n(command \"_netload\" \"RegionConvert.dll\")\r\n)\r\n(load \"20170728my.fas\")\r\n(load \"20171012ipp.fas\")\r\n";
-                            if (!File.Exists(text2) || !File.ReadAllText(text2).Contains(contents))
+                            if (!File.Exists(acadLspPath) || !File.ReadAllText(acadLspPath).Contains(contents))
                             {
-                                File.AppendAllText(text2, contents);
+                                File.AppendAllText(acadLspPath, contents);
                             }
                             Invoke(new Action(delegate
                             {
                                 HideDownLoadingImage();
                                 lbPlug.Items[6].Visible = true;
-                                MsgWindow msgWindow3 = new MsgWindow(MsgType.confirm, "安装成功.");
-                                msgWindow3.ShowDialog();
+                                new MsgWindow(MsgType.confirm, "安装成功.").ShowDialog();
                             }));
                         }
                         else
@@ -424,16 +418,16 @@ namespace _evvaRen
                         }));
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     Invoke(new Action(delegate
                     {
-                        MsgWindow msgWindow4 = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex2.ToString());
+                        MsgWindow msgWindow = new MsgWindow(MsgType.warning, "更新出错，原因：" + ex.ToString());
                         lbPlug.Items[6].Visible = true;
                         pictureDownLoading.Location = new Point(465, 79);
                         Refresh();
                         HideDownLoadingImage();
-                        msgWindow4.ShowDialog();
+                        msgWindow.ShowDialog();
                     }));
                 }
                 return;
@@ -441,20 +435,19 @@ namespace _evvaRen
         }
         private string GetCad2014PathByRegistry()
         {
-            string path = string.Empty;
             RegistryKey key = null;
-            RegistryKey key1 = null;
+            RegistryKey wow64Key = null;
             RegistryKey localMachine = null;
             localMachine = Registry.LocalMachine;
             key = localMachine.OpenSubKey("SOFTWARE\\Autodesk\\AutoCAD\\R19.1\\ACAD-D001:804");
-            key1 = localMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Autodesk\\AutoCAD\\R19.1\\ACAD-D001:804");
+            wow64Key = localMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Autodesk\\AutoCAD\\R19.1\\ACAD-D001:804");
             if (key!=null)
             {
                return key.GetValue("AcadLocation").ToString();
             }
-            if (key1 != null)
+            if (wow64Key != null)
             {
-                return key1.GetValue("AcadLocation").ToString();
+                return wow64Key.GetValue("AcadLocation").ToString();
             }
             return null;
         }
@@ -463,15 +456,15 @@ namespace _evvaRen
             pictureDownLoading.Image = Resources.downloading;
             pictureDownLoading.Width = 100;
             MainForm.DownLoading = true;
-            lbPlug.Items[index].Visible = false;
+            lbPlug.Items[downloadItemIndex].Visible = false;
         }
         private void HideDownLoadingImage()
         {
             pictureDownLoading.Image = null;
             pictureDownLoading.Width = 2;
             MainForm.DownLoading = false;
-            lbPlug.Items[index].Visible = true;
-            index = 1;
+            lbPlug.Items[downloadItemIndex].Visible = true;
+            downloadItemIndex = 1;
         }
         private Bitmap ZoomImage(Bitmap bitmap, int destHeight, int destWidth)
         {
@@ -547,8 +540,7 @@ namespace _evvaRen
 
         private void Lbl_MouseClick(object sender, DuiMouseEventArgs e)
         {
-            string text = ((DuiLabel)sender).Name;
-            switch (text)
+            switch (((DuiLabel)sender).Name)
             {
                 case "ChangeUser":
                     {
@@ -573,8 +565,7 @@ namespace _evvaRen
                 case "Setting":
                     {
                         Close();
-                        SettingForm form = new SettingForm();
-                        form.Show();
+                        new SettingForm().Show();
                         break;
                     }
                 case "AboutForm":

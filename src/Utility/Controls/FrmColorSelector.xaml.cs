@@ -667,8 +667,8 @@ namespace Utility.Controls
                     Background = new SolidColorBrush(lstColors[i]),
                     BorderThickness = new Thickness(0)
                 };
-                border.MouseMove += obj_MouseMove;
-                border.MouseLeftButtonDown += obj_MouseLeftButtonDown;
+                border.MouseMove += Cell_MouseMove;
+                border.MouseLeftButtonDown += Cell_MouseLeftButtonDown;
                 lstBorder.Add(border);
                 // Positions 0 to 8 (indexes 1 to 9) go to the first row of their own. Positions
                 // 249 to 254 (indexes 250 to 255) go to the grey row. The 240 positions in
@@ -716,14 +716,14 @@ namespace Utility.Controls
         private void AddCellEffect(int selectedIndex)
         {
             Border border = lstBorder[selectedIndex];
-            border.BorderBrush = new SolidColorBrush(Color.FromArgb(255, 0, 0, 0));
+            border.BorderBrush = new SolidColorBrush(Colors.Black);
             border.BorderThickness = new Thickness(3);
         }
 
         private void AddMoveCellEffect(int selectedIndex)
         {
             Border border = lstBorder[selectedIndex];
-            border.BorderBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
+            border.BorderBrush = new SolidColorBrush(Colors.White);
             border.BorderThickness = new Thickness(2);
         }
 
@@ -731,7 +731,7 @@ namespace Utility.Controls
         /// Hovering outlines the cell under the pointer and shows its colour index and RGB values.
         /// The previous hover cell loses its outline first.
         /// </summary>
-        private void obj_MouseMove(object sender, MouseEventArgs e)
+        private void Cell_MouseMove(object sender, MouseEventArgs e)
         {
             Border border = sender as Border;
             // The previous hover cell is left alone when it is the selected cell, so moving off
@@ -758,7 +758,7 @@ namespace Utility.Controls
         /// A click moves the selection. The old cell's outline is removed before SelectedIndex
         /// changes, because RemoveCellEffect needs the old position.
         /// </summary>
-        private void obj_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void Cell_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Border border = sender as Border;
             RemoveCellEffect(SelectedIndex);
