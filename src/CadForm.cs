@@ -163,8 +163,7 @@ namespace _evvaRen
                     break;
                 case "Setting":
                     base.Close();
-                    SettingForm setting = new SettingForm();
-                    setting.Show();
+                    new SettingForm().Show();
                     break;
                 case "AboutForm":
                     if (AppConfig.about == null)
@@ -311,8 +310,7 @@ namespace _evvaRen
             //获取本地电脑上CAD的执行路径
             if (AppConfig.Set == null || string.IsNullOrEmpty(AppConfig.Set.CADEXEPath))
             {
-                _evvaRen.MsgWindow msg = new MsgWindow(MsgType.remind, "未配置CAD2012启动路径，请选择CAD2012启动路径！");
-                msg.ShowDialog();
+                new MsgWindow(MsgType.remind, "未配置CAD2012启动路径，请选择CAD2012启动路径！").ShowDialog();
                 if (!ChoosedCADPath())
                     return;
             }
@@ -322,8 +320,7 @@ namespace _evvaRen
 
             if (!File.Exists(cadPath))
             {
-                _evvaRen.MsgWindow msg = new MsgWindow(MsgType.error, "CAD2012启动路径错误，请重新选择CAD2012启动路径！");
-                msg.ShowDialog();
+                new MsgWindow(MsgType.error, "CAD2012启动路径错误，请重新选择CAD2012启动路径！").ShowDialog();
                 if (!ChoosedCADPath())
                     return;
                 cadPath = AppConfig.Set.CADEXEPath;
@@ -560,8 +557,8 @@ namespace _evvaRen
                             // Status "3" is sent before the job is handed to CAD. Its result is
                             // not checked.
                             sd1.Params.Add("status", "3");
-                            ServiceResult ret = ServiceHelper.DoService(uri, sd1, null);
-                            Dispatcher cher = Dispatcher.CurrentDispatcher;
+                            ServiceHelper.DoService(uri, sd1, null);
+                            Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
                             ShowMsg("接受任务：" + m_sQueueId);
                             Thread th1 = new Thread(RunCADTask)
                             {
@@ -569,8 +566,7 @@ namespace _evvaRen
                             };
                             // Content is handed to a background thread so that parsing and
                             // shared-memory work do not hold up the timer callback.
-                            object content = tasks.Content;
-                            th1.Start(content);
+                            th1.Start(tasks.Content);
                            
                         }
                         else
@@ -597,9 +593,9 @@ namespace _evvaRen
         }
 
 
-        private void RunCADTask(object obj)
+        private void RunCADTask(object content)
         {
-            TurnToCAD(obj as string);
+            TurnToCAD(content as string);
         }
 
         private void TurnToCAD(string s, uint w = 0)//发送任务到CAD进行解析生成图纸
@@ -613,17 +609,17 @@ namespace _evvaRen
                     sm.Read(ref buf);
                     ft = genfunc.BytesToObjectWithLength<CADFileTran>(buf);
                 }
-                string json = s;
+                string payload = s;
                 if (w == 0)
                 {
                     // The payload may carry an 8-character "{Base64}" prefix ahead of compressed
                     // Base64 data. timerRun only passes Content of 40 or more characters, so
                     // Substring(0, 8) has room.
-                    if (json.Substring(0, 8) == "{Base64}")
-                        json = json.Substring(8);
+                    if (payload.Substring(0, 8) == "{Base64}")
+                        payload = payload.Substring(8);
                     try
                     {
-                        byte[] b = Comm.Base64Helper.Decompress(Convert.FromBase64String(json));
+                        byte[] b = Comm.Base64Helper.Decompress(Convert.FromBase64String(payload));
                         ft.Content = genfunc.BytesToUtf8(b);
                     }
                     catch (Exception ex)
@@ -634,7 +630,7 @@ namespace _evvaRen
                     }
                 }
                 else
-                    ft.Content = json;
+                    ft.Content = payload;
                 m_sContent = ft.Content;
                 // The WriteDWG mode may go on without a CAD window, because it later starts
                 // WriteDWG.exe instead of posting to CAD.
@@ -655,31 +651,31 @@ namespace _evvaRen
                     ShowMsg("遇到错误，无法继续处理！具体原因为：" + ex.Message);
                     return;
                 }
-                string dwgs = "";
-                string dwgt = "";
+                string templateName = "";
+                string frameName = "";
                 if (xe.Name.LocalName == "CabinetLayout")
                 {
-                    bool flag = false;
-                    String strType = Comm.genfunc.GetNodeAttributeValue(xe, "type", "", ref flag);
+                    bool found = false;
+                    String strType = Comm.genfunc.GetNodeAttributeValue(xe, "type", "", ref found);
                     if (strType == "wardrobe")
                     {
                         pc = new Wardrobe2V2.ParseW2V2();
-                        dwgs = "wtemplate";
-                        dwgt = "wframe";
+                        templateName = "wtemplate";
+                        frameName = "wframe";
                         DwgSize = "7298,5139|988,4901";
                     }
                     else if (strType == "cupboard")
                     {
                         pc = new Cabinet2.ParseC2();
-                        dwgs = "ctemplate";
-                        dwgt = "cframe";
+                        templateName = "ctemplate";
+                        frameName = "cframe";
                         DwgSize = "8310,5700|8310,716";
                     }
                     else if (strType == "systemCabinet")
                     {
                         pc = new SystemCabinet2.ParseS2V2();
-                        dwgs = "stemplate";
-                        dwgt = "sframe";
+                        templateName = "stemplate";
+                        frameName = "sframe";
                         DwgSize = "7298,5139|988,4901";
                     }
                     else
@@ -705,17 +701,17 @@ namespace _evvaRen
                 }
                 else if (xe.Name.LocalName == "CabinetCADInfo")
                 {
-                    dwgs = "ctemplate";
-                    dwgt = "cframe";
+                    templateName = "ctemplate";
+                    frameName = "cframe";
                     // The first CabinetCADInfo job for a template pair stores the XML and asks CAD
                     // for the template sizes, then returns. The drawing is produced later in
                     // ReturnDwgXY, when CAD answers with WParam 3. m_iIndex = 1 selects ParseC1
                     // there. Later jobs with the same pair skip the round trip and reuse the
                     // cached DwgSize.
-                    if (LastDwgFile != dwgt + "|" + dwgs)
+                    if (LastDwgFile != frameName + "|" + templateName)
                     {
                         m_iIndex = 1;
-                        LastDwgFile = dwgt + "|" + dwgs;
+                        LastDwgFile = frameName + "|" + templateName;
                         xe_Content = xe.ToString();
                         GetDwgXY();
                         return;

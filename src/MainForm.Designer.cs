@@ -374,8 +374,8 @@ namespace _evvaRen
             UploadTool.TabIndex = 0;
             UploadTool.Text = "layeredPictureBox1";
             UploadTool.Click += new System.EventHandler(LayeredPictureBox_Click);
-            UploadTool.MouseLeave += new System.EventHandler(layeredPictureBox1_MouseLeave);
-            UploadTool.MouseHover += new System.EventHandler(layeredPictureBox1_MouseHover);
+            UploadTool.MouseLeave += new System.EventHandler(UploadTool_MouseLeave);
+            UploadTool.MouseHover += new System.EventHandler(UploadTool_MouseHover);
             // 
             // layeredPanel2
             // 
@@ -444,8 +444,8 @@ namespace _evvaRen
             A3DSceneAIR.TabIndex = 0;
             A3DSceneAIR.Text = "layeredPictureBox2";
             A3DSceneAIR.Click += new System.EventHandler(LayeredPictureBox_Click);
-            A3DSceneAIR.MouseLeave += new System.EventHandler(layeredPictureBox2_MouseLeave);
-            A3DSceneAIR.MouseHover += new System.EventHandler(layeredPictureBox2_MouseHover);
+            A3DSceneAIR.MouseLeave += new System.EventHandler(A3DSceneAIR_MouseLeave);
+            A3DSceneAIR.MouseHover += new System.EventHandler(A3DSceneAIR_MouseHover);
             // 
             // layeredPanel3
             // 

@@ -239,8 +239,7 @@ namespace _evvaRen
                     if (UserAuth.LoginState == LoginType.Online)
                     {
                         Close();
-                        UploadWindow uploadWin = new UploadWindow();
-                        uploadWin.Show();
+                        new UploadWindow().Show();
                     }
                     else
                     {
@@ -257,8 +256,7 @@ namespace _evvaRen
                     if (UserAuth.LoginState == LoginType.Online)
                     {
                         Close();
-                        CadForm cadForm = new CadForm();
-                        cadForm.Show();
+                        new CadForm().Show();
                     }
                     else
                     {
@@ -297,24 +295,24 @@ namespace _evvaRen
         }
 
         #region 鼠标移动
-        private void layeredPictureBox1_MouseHover(object sender, EventArgs e)
+        private void UploadTool_MouseHover(object sender, EventArgs e)
         {
             // Hovering the icon forwards to its parent panel so the border highlight also shows
             // while the pointer is over the child.
             LayeredPanel_MouseHover(layeredPanel1, e);
         }
 
-        private void layeredPictureBox1_MouseLeave(object sender, EventArgs e)
+        private void UploadTool_MouseLeave(object sender, EventArgs e)
         {
             LayeredPanel_MouseLeave(layeredPanel1, e);
         }
 
-        private void layeredPictureBox2_MouseHover(object sender, EventArgs e)
+        private void A3DSceneAIR_MouseHover(object sender, EventArgs e)
         {
             LayeredPanel_MouseHover(layeredPanel2, e);
         }
 
-        private void layeredPictureBox2_MouseLeave(object sender, EventArgs e)
+        private void A3DSceneAIR_MouseLeave(object sender, EventArgs e)
         {
             LayeredPanel_MouseLeave(layeredPanel2, e);
         }

@@ -30,8 +30,7 @@ namespace _evvaRen
                 }
             else
             {
-                MsgWindow msgwindow = new MsgWindow(_evvaRen.Models.MsgType.error, "程序已经启动，不允许启动多个。");
-                Application.Run(msgwindow);
+                Application.Run(new MsgWindow(_evvaRen.Models.MsgType.error, "程序已经启动，不允许启动多个。"));
             }
         }
 
